@@ -1,0 +1,369 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO.Ports;
+using System.Management;
+using System.Text;
+using System.Windows.Forms;
+using System.IO;
+using System.Timers;
+using NationalInstruments.UI;
+
+namespace NationalInstruments.Examples.ComplexPointAnnotation
+{
+    public partial class MainForm : Form
+    {
+        #region コントロール操作用（スレッド間通信関連）
+        //***********************************
+        //コントロールへの書き込み用コーナー
+        //***********************************
+        //テキストボックスへの書き込み用
+        private void textBox_CSV_Name_Text(string str) { if (this.textBox_CSV_Name.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_CSV_Name_Text); this.Invoke(Ctl, str); return; } this.textBox_CSV_Name.Text = str; }
+        private void textBox_COMport_Clear () { if (this.textBox_COMport.InvokeRequired) { Control_Clear Ctl = new Control_Clear(textBox_COMport_Clear); this.Invoke(Ctl); return; } this.textBox_COMport.Clear(); }
+        private void textBox_COMport_Text(string str) { if (this.textBox_COMport.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_COMport_Text); this.Invoke(Ctl, str); return; } this.textBox_COMport.Text = str; }
+        private void textBox_timer_Text(string str) { if (this.textBox_timer.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_timer_Text); this.Invoke(Ctl, str); return; } this.textBox_timer.Text = str; }
+        private void textBox_timer_Clear() { if (this.textBox_timer.InvokeRequired) { Control_Clear Ctl = new Control_Clear(textBox_timer_Clear); this.Invoke(Ctl); return; } this.textBox_timer.Clear(); }
+        private void textBox_ch1_offset_ReadOnly_Set(bool flg) { if (this.textBox_ch1_offset.InvokeRequired) { Control_Properties Ctl = new Control_Properties(textBox_ch1_offset_ReadOnly_Set); this.Invoke(Ctl, flg); return; } this.textBox_ch1_offset.ReadOnly = flg; }
+        private void textBox_ch2_offset_ReadOnly_Set(bool flg) { if (this.textBox_ch2_offset.InvokeRequired) { Control_Properties Ctl = new Control_Properties(textBox_ch2_offset_ReadOnly_Set); this.Invoke(Ctl, flg); return; } this.textBox_ch2_offset.ReadOnly = flg; }
+        private void textBox_ch3_offset_ReadOnly_Set(bool flg) { if (this.textBox_ch3_offset.InvokeRequired) { Control_Properties Ctl = new Control_Properties(textBox_ch3_offset_ReadOnly_Set); this.Invoke(Ctl, flg); return; } this.textBox_ch3_offset.ReadOnly = flg; }
+        private void textBox_ch4_offset_ReadOnly_Set(bool flg) { if (this.textBox_ch4_offset.InvokeRequired) { Control_Properties Ctl = new Control_Properties(textBox_ch4_offset_ReadOnly_Set); this.Invoke(Ctl, flg); return; } this.textBox_ch4_offset.ReadOnly = flg; }
+        private void textBox_ch1_offset_Text(string str) { if (this.textBox_ch1_offset.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_ch1_offset_Text); this.Invoke(Ctl, str); return; } this.textBox_ch1_offset.Text = str; }
+        private void textBox_ch2_offset_Text(string str) { if (this.textBox_ch2_offset.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_ch2_offset_Text); this.Invoke(Ctl, str); return; } this.textBox_ch2_offset.Text = str; }
+        private void textBox_ch3_offset_Text(string str) { if (this.textBox_ch3_offset.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_ch3_offset_Text); this.Invoke(Ctl, str); return; } this.textBox_ch3_offset.Text = str; }
+        private void textBox_ch4_offset_Text(string str) { if (this.textBox_ch4_offset.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_ch4_offset_Text); this.Invoke(Ctl, str); return; } this.textBox_ch4_offset.Text = str; }
+        private void textBox_connect_Text(string str) { if (this.textBox_connect.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_connect_Text); this.Invoke(Ctl, str); return; } this.textBox_connect.Text = str; }
+        private void textBox_connect_Color(System.Drawing.Color color) { if (this.textBox_connect.InvokeRequired) { Control_Color Ctl = new Control_Color(textBox_connect_Color); this.Invoke(Ctl, color); return; } this.textBox_connect.BackColor = color; }
+        private void textBox_offset_Text(string str) { if (this.textBox_ch1_offset.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_offset_Text); this.Invoke(Ctl, str); return; } this.textBox_ch1_offset.Text = str; }
+        private void textBox_V_Y_scale_top_Text (string str) { if (this.textBox_V_Y_scale_top.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_V_Y_scale_top_Text); this.Invoke(Ctl, str); return; } this.textBox_V_Y_scale_top.Text = str; }
+        private void textBox_V_Y_scale_btm_Text (string str) { if (this.textBox_V_Y_scale_btm.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_V_Y_scale_btm_Text); this.Invoke(Ctl, str); return; } this.textBox_V_Y_scale_btm.Text = str; }
+        private void textBox_V_X_scale_Text (string str) { if (this.textBox_V_X_scale.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_V_X_scale_Text); this.Invoke(Ctl, str); return; } this.textBox_V_X_scale.Text = str; }
+        private void textBox_F_Y_scale_top_Text (string str) { if (this.textBox_F_Y_scale_top.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_F_Y_scale_top_Text); this.Invoke(Ctl, str); return; } this.textBox_F_Y_scale_top.Text = str; }
+        private void textBox_F_Y_scale_btm_Text(string str) { if (this.textBox_F_Y_scale_btm.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_F_Y_scale_btm_Text); this.Invoke(Ctl, str); return; } this.textBox_F_Y_scale_btm.Text = str; }
+        private void textBox_F_X_scale_Text (string str) { if (this.textBox_F_X_scale.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_F_X_scale_Text); this.Invoke(Ctl, str); return; } this.textBox_F_X_scale.Text = str; }
+        private void textBox_mm_Y_scale_top_Text(string str) { if (this.textBox_mm_Y_scale_top.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_mm_Y_scale_top_Text); this.Invoke(Ctl, str); return; } this.textBox_mm_Y_scale_top.Text = str; }
+        private void textBox_mm_Y_scale_btm_Text(string str) { if (this.textBox_mm_Y_scale_btm.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_mm_Y_scale_btm_Text); this.Invoke(Ctl, str); return; } this.textBox_mm_Y_scale_btm.Text = str; }
+        private void textBox_mm_X_scale_Text(string str) { if (this.textBox_mm_X_scale.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_mm_X_scale_Text); this.Invoke(Ctl, str); return; } this.textBox_mm_X_scale.Text = str; }
+        private void textBox_mm2_Y_scale_top_Text(string str) { if (this.textBox_mm2_Y_scale_top.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_mm2_Y_scale_top_Text); this.Invoke(Ctl, str); return; } this.textBox_mm2_Y_scale_top.Text = str; }
+        private void textBox_mm2_Y_scale_btm_Text(string str) { if (this.textBox_mm2_Y_scale_btm.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_mm2_Y_scale_btm_Text); this.Invoke(Ctl, str); return; } this.textBox_mm2_Y_scale_btm.Text = str; }
+        private void textBox_mm2_X_scale_Text(string str) { if (this.textBox_mm2_X_scale.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_mm2_X_scale_Text); this.Invoke(Ctl, str); return; } this.textBox_mm2_X_scale.Text = str; }        
+        private void ch1_unit_Text(string str) { if (this.ch1_unit.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(ch1_unit_Text); this.Invoke(Ctl, str); return; } this.ch1_unit.Text = str; }
+        private void ch2_unit_Text(string str) { if (this.ch2_unit.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(ch2_unit_Text); this.Invoke(Ctl, str); return; } this.ch2_unit.Text = str; }
+        private void ch3_unit_Text(string str) { if (this.ch3_unit.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(ch3_unit_Text); this.Invoke(Ctl, str); return; } this.ch3_unit.Text = str; }
+        private void ch4_unit_Text(string str) { if (this.ch4_unit.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(ch4_unit_Text); this.Invoke(Ctl, str); return; } this.ch4_unit.Text = str; }
+        private void textBox_ch1_Text(string str) { if (this.textBox_ch1.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_ch1_Text); this.Invoke(Ctl, str); return; } this.textBox_ch1.Text = str; }
+        private void textBox_ch2_Text(string str) { if (this.textBox_ch2.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_ch2_Text); this.Invoke(Ctl, str); return; } this.textBox_ch2.Text = str; }
+        private void textBox_ch3_Text(string str) { if (this.textBox_ch3.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_ch3_Text); this.Invoke(Ctl, str); return; } this.textBox_ch3.Text = str; }
+        private void textBox_ch4_Text(string str) { if (this.textBox_ch4.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(textBox_ch4_Text); this.Invoke(Ctl, str); return; } this.textBox_ch4.Text = str; }
+        private void connectButton_Text(string str) { if (this.connectButton.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(connectButton_Text); this.Invoke(Ctl, str); return; } this.connectButton.Text = str; }
+        private void label_volume_range_Text(string str) { if (this.label_volume_range.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(label_volume_range_Text); this.Invoke(Ctl, str); return; } this.label_volume_range.Text = str; }
+        private void trackBar_glaph_Value(int num) { if (this.trackBar_glaph.InvokeRequired) { Control_Num Ctl = new Control_Num(trackBar_glaph_Value); this.Invoke(Ctl, num); return; } this.trackBar_glaph.Value = num; }
+        private void trackBar_glaph_Maximum (int num) { if (this.trackBar_glaph.InvokeRequired) { Control_Num Ctl = new Control_Num(trackBar_glaph_Maximum); this.Invoke(Ctl, num); return; } this.trackBar_glaph.Maximum = num; }
+        private void trackBar_glaph_Enabled_Set(bool flg) { if (this.trackBar_glaph.InvokeRequired) { Control_Properties Ctl = new Control_Properties(trackBar_glaph_Enabled_Set); this.Invoke(Ctl, flg); return; } this.trackBar_glaph.Enabled = flg; }
+        private void RefreshtButton_Text(string str) { if (this.RefreshtButton.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(RefreshtButton_Text); this.Invoke(Ctl, str); return; } this.RefreshtButton.Text = str; }
+        //***********************************
+        //コントロールへの書き込み用コーナー終
+        //***********************************
+        #endregion
+
+        #region データ関連
+        private void Data_Dsp()
+        {
+            switch (Receive_Data.glaph_flg)
+            {
+                case 0:
+                    textBox_ch1_Text(Receive_Data.Calculate_Val[0, 0].ToString(ch_V_display_digit));
+                    textBox_ch2_Text(Receive_Data.Calculate_Val[0, 1].ToString(ch_V_display_digit));
+                    textBox_ch3_Text(Receive_Data.Calculate_Val[0, 2].ToString(ch_V_display_digit));
+                    textBox_ch4_Text(Receive_Data.Calculate_Val[0, 3].ToString(ch_V_display_digit));
+                    break;
+                case 1:
+                    textBox_ch1_Text(Receive_Data.Calculate_Val[1, 0].ToString("F1"));
+                    textBox_ch2_Text(Receive_Data.Calculate_Val[1, 1].ToString("F1"));
+                    textBox_ch3_Text(Receive_Data.Calculate_Val[1, 2].ToString("F1"));
+                    textBox_ch4_Text(Receive_Data.Calculate_Val[1, 3].ToString("F1"));
+                    break;
+                case 2:
+                    textBox_ch1_Text(Receive_Data.Calculate_Val[2, 0].ToString("F1"));
+                    textBox_ch2_Text(Receive_Data.Calculate_Val[2, 1].ToString("F1"));
+                    textBox_ch3_Text(Receive_Data.Calculate_Val[2, 2].ToString("F1"));
+                    textBox_ch4_Text(Receive_Data.Calculate_Val[2, 3].ToString("F1"));
+                    break;
+                case 3:
+                    textBox_ch1_Text(Receive_Data.Calculate_Val[3, 0].ToString(ch_mm2_display_digit));
+                    textBox_ch2_Text(Receive_Data.Calculate_Val[3, 1].ToString(ch_mm2_display_digit));
+                    textBox_ch3_Text(Receive_Data.Calculate_Val[3, 2].ToString(ch_mm2_display_digit));
+                    textBox_ch4_Text(Receive_Data.Calculate_Val[3, 3].ToString(ch_mm2_display_digit));
+                    break;
+                default:
+                    return;
+            }
+        }
+        #endregion
+
+        #region CSV Outputコーナー
+        private void CSV_Output ()
+        {
+            if (CSV_add_flag)
+            {
+                try
+                {
+                    string csv_add_str = "";
+                    StreamWriter sw = new StreamWriter(CSV_FileStream, true, Encoding.UTF8); // true: 追記モード, false: 上書きモード
+                    // ファイルの追記モードを有効にして、ストリームライターを開く
+
+                    csv_add_str = (Receive_Data.hour_timer_cnt / 10.0).ToString() + ",";
+                    for (int i = 0; i < 4; i++)
+                    {
+                        if (i != 2)
+                        {
+                            for (int j = 0; j < 4; j++)
+                            {
+                                csv_add_str += Receive_Data.Calculate_Val[i, j].ToString("###0.0###");
+                                csv_add_str += ",";
+                            }
+                        }
+                    }
+                    sw.WriteLine(csv_add_str);
+                    sw.Close(); // ストリームライターを閉じて、メモリを開放
+                }
+                catch (Exception ex)
+                {
+                    CSV_add_flag = false;
+                    MessageBox.Show(ex.Message);
+                }
+
+            }
+        }
+        #endregion
+
+        #region serial port communication Send section
+        private void serialPort1_SETMODE_Send(bool BT_Slave_flg)
+        {
+            byte[] data = { 0x00, 0x02, 0x06, 0x01, 0x02, 0x02 };
+            byte[] data_Bt_Slave_Enble = { 0x00, 0x02, 0x06, 0x01, 0x00, 0x00 };
+            try
+            {
+                if (BT_Slave_flg)
+                {
+                    this.serialPort_Buluegiga.Write(data_Bt_Slave_Enble, 0, data_Bt_Slave_Enble.GetLength(0));
+                }
+                else if (!BT_Slave_flg)
+                {
+                    this.serialPort_Buluegiga.Write(data, 0, data.GetLength(0));
+                }
+            }
+            catch(TimeoutException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+        private void serialPort1_set_adv_parameters_Send() // アドバタイジング パラメータ設定 
+        {
+            byte[] data = { 0x00, 0x05, 0x06, 0x08, 0x20, 0x00, 0x20, 0x00, 0x07 };
+            try
+            {
+                this.serialPort_Buluegiga.Write(data, 0, data.GetLength(0));
+            }
+            catch (TimeoutException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+        private void serialPort1_Interval_Send() // コネクションの間隔を設定する
+        {
+            byte[] data = { 0x00, 0x09, 0x03, 0x02, 0x00, 0x08, 0x00, 0x18, 0x00, 0x00, 0x00, 0x64, 0x00 };
+            try
+            {
+                this.serialPort_Buluegiga.Write(data, 0, data.GetLength(0));
+            }
+            catch (TimeoutException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+        #endregion
+
+        #region serialPort1関連
+        private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
+        {
+            if (!serialPort_Buluegiga.IsOpen)//Close Proccess from the main thread
+            {
+                return;
+            }
+            try
+            {
+                byte[] rd_buf;
+                rd_buf = new byte[this.serialPort_Buluegiga.BytesToRead];
+                this.serialPort_Buluegiga.Read(rd_buf, 0, rd_buf.Length);
+                foreach (byte rd_buf_data in rd_buf)
+                {
+                    Receive_Data.data_buf.Enqueue(rd_buf_data);
+                }
+                get_Data();
+            }
+            catch (Exception ex)
+            {
+                string msg = ex.Message;
+            }
+        }
+
+        #endregion
+
+        #region SerialPort_Init_Isolation_Of_Working_Processes
+        private void SerialPort1_Get()
+        {
+            ManagementClass mcHD = new ManagementClass("Win32_SerialPort");
+            Serial_Port_Init.PortsTable.Clear();
+            foreach (ManagementObject mo in mcHD.GetInstances())
+            {
+                if (mo.GetPropertyValue("Caption").ToString().Contains("Bluegiga Bluetooth Low Energy"))
+                {
+                    Serial_Port_Init.PortsTable.Add((string)mo.GetPropertyValue("Caption"), (string)mo.GetPropertyValue("DeviceID"));
+                }
+            }
+            if (Serial_Port_Init.CmbPortName.Equals("COM999"))
+            {
+                foreach (string port_name in Serial_Port_Init.PortsTable.Keys)
+                {
+                    if (port_name.Contains("Bluegiga Bluetooth Low Energy"))
+                    {
+                        Serial_Port_Init.CmbPortName = (string)port_name;
+                        break;
+                    }
+                }
+            }
+        }
+        private void SerialPort1_Set()
+        {
+            if (Serial_Port_Init.PortsTable.Count != 0)
+            {
+                string sPortName;
+                Serial_Port_Init.PortsTable.TryGetValue(Serial_Port_Init.CmbPortName, out sPortName);
+                serialPort_Buluegiga.PortName = (string)sPortName;
+            }
+
+            serialPort_Buluegiga.BaudRate = int.Parse(Serial_Port_Init.BaudRate);
+            serialPort_Buluegiga.DataBits = int.Parse(Serial_Port_Init.DataBits);
+            serialPort_Buluegiga.Parity = (Parity)Serial_Port_Init.Parity;
+            serialPort_Buluegiga.StopBits = (StopBits)Serial_Port_Init.StopBits;
+            serialPort_Buluegiga.ReceivedBytesThreshold = 1;
+        }
+        #endregion
+
+        #region Communication_Peripheral_CONTROL
+
+        private void connectButton_Click(object sender, EventArgs e) // connectの処理
+        {
+            Receive_Data.set_flag = 0;
+            if (serialPort_Buluegiga.IsOpen)
+            {
+                serialPort1_SETMODE_Send(NG);
+                serialPort_Buluegiga.Close();
+                connectButton_Text("Connect");
+                Start_Flg_Chk(NG);
+                textBox_COMport_Clear();
+                BT_Slave_flag = false;
+                Serial_Port_Init.connect_flg = false;
+            }
+            else
+            {
+                SerialPort1_Set();
+                try
+                {
+                    serialPort_Buluegiga.Open();
+                    connectButton_Text("Disconnect");
+                    textBox_COMport_Text(serialPort_Buluegiga.PortName.ToString());
+                    serialPort1_set_adv_parameters_Send();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
+        }
+
+        private void RefreshtButton_Click(object sender, EventArgs e) //refreshの処理
+        {
+            if (serialPort_Buluegiga.IsOpen)
+            {
+                if (Serial_Port_Init.connect_flg)
+                {
+                    if (!CSV_read_flag)
+                    {
+                        char[] invalidChars = Path.GetInvalidFileNameChars();
+                        if (textBox_CSV_Name.Text.IndexOfAny(invalidChars) < 0)
+                        {
+                            if (!Receive_Data.start_flg)
+                            {       //測定開始用フラグ
+                                Start_Flg_Chk(OK);
+                            }
+                            else
+                            {
+                                Start_Flg_Chk(NG);
+                            }
+                        }
+                        else
+                        {
+                            MessageBox.Show("There are characters that cannot be used in the file name.");
+                        }
+                    }
+                    else
+                    {
+                        MessageBox.Show("Please press the screen clear button");
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("Communication status is no good.");
+                }
+            }
+            else
+            {
+                MessageBox.Show("Port is not open yet");
+            }
+        }
+
+        private void Connect_Decision(bool flg)
+        {
+            if (flg)
+            {
+                textBox_connect_Text("OK"); textBox_connect_Color(Color.Green);
+            }
+            else
+            {
+                textBox_connect_Text("NG"); textBox_connect_Color(Color.Red);
+            }
+        }
+
+        private void Auto_Offsett_Button_Click(object sender, EventArgs e)
+        {
+            if (!Receive_Data.start_flg && !CSV_add_flag)
+            {
+                Receive_Data.ch1_cable_farad = Receive_Data.set_buf[0];
+                Receive_Data.ch2_cable_farad = Receive_Data.set_buf[1];
+                Receive_Data.ch3_cable_farad = Receive_Data.set_buf[2];
+                Receive_Data.ch4_cable_farad = Receive_Data.set_buf[3];
+                textBox_ch1_offset_Text(Receive_Data.ch1_cable_farad.ToString(ch_V_display_digit));
+                textBox_ch2_offset_Text(Receive_Data.ch2_cable_farad.ToString(ch_V_display_digit));
+                textBox_ch3_offset_Text(Receive_Data.ch3_cable_farad.ToString(ch_V_display_digit));
+                textBox_ch4_offset_Text(Receive_Data.ch4_cable_farad.ToString(ch_V_display_digit));
+            }
+        }
+
+        private void button_Reset_Click(object sender, EventArgs e)
+        {
+            if (!Receive_Data.start_flg && !CSV_add_flag)
+            {
+                Receive_Data.ch1_cable_farad = 0;
+                Receive_Data.ch2_cable_farad = 0;
+                Receive_Data.ch3_cable_farad = 0;
+                Receive_Data.ch4_cable_farad = 0;
+                textBox_ch1_offset_Text(Receive_Data.ch1_cable_farad.ToString());
+                textBox_ch2_offset_Text(Receive_Data.ch2_cable_farad.ToString());
+                textBox_ch3_offset_Text(Receive_Data.ch3_cable_farad.ToString());
+                textBox_ch4_offset_Text(Receive_Data.ch4_cable_farad.ToString());
+            }
+        }
+        #endregion
+    }
+}
