@@ -115,6 +115,41 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             Graph_change_flag_mm2 = false;
         }
 
+        // グラフの背景色（Glaph_Option の一覧の番号）
+        private void glaph_back_color()
+        {
+            System.Drawing.Color[] colors = { System.Drawing.Color.White, System.Drawing.Color.SkyBlue, System.Drawing.Color.Pink, System.Drawing.Color.Yellow, System.Drawing.Color.Gray };
+
+            complexGraph_V.PlotAreaColor = colors[glaph_back_color_V];
+            complexGraph_F.PlotAreaColor = colors[glaph_back_color_F];
+            complexGraph_mm.PlotAreaColor = colors[glaph_back_color_mm];
+            complexGraph_mm2.PlotAreaColor = colors[glaph_back_color_mm2];
+        }
+
+        // 各チャンネルの線幅
+        private void glaph_line_width()
+        {
+            complexPlot_V_ch1.LineWidth = glaph_ch1_line_width;
+            complexPlot_V_ch2.LineWidth = glaph_ch2_line_width;
+            complexPlot_V_ch3.LineWidth = glaph_ch3_line_width;
+            complexPlot_V_ch4.LineWidth = glaph_ch4_line_width;
+
+            complexPlot_F_ch1.LineWidth = glaph_ch1_line_width;
+            complexPlot_F_ch2.LineWidth = glaph_ch2_line_width;
+            complexPlot_F_ch3.LineWidth = glaph_ch3_line_width;
+            complexPlot_F_ch4.LineWidth = glaph_ch4_line_width;
+
+            complexPlot_mm_ch1.LineWidth = glaph_ch1_line_width;
+            complexPlot_mm_ch2.LineWidth = glaph_ch2_line_width;
+            complexPlot_mm_ch3.LineWidth = glaph_ch3_line_width;
+            complexPlot_mm_ch4.LineWidth = glaph_ch4_line_width;
+
+            complexPlot_mm2_ch1.LineWidth = glaph_ch1_line_width;
+            complexPlot_mm2_ch2.LineWidth = glaph_ch2_line_width;
+            complexPlot_mm2_ch3.LineWidth = glaph_ch3_line_width;
+            complexPlot_mm2_ch4.LineWidth = glaph_ch4_line_width;
+        }
+
         // データをプロット。
         // ch_num : 0-3
         public ComplexDouble[] GenerateData(int factor, int ch_num)
@@ -311,7 +346,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             Receive_Data.ary_ep = (Receive_Data.ary_ep + 1) % GLAPH_LEN;
         }
 
-        private void CSV_Read(ComplexPointAnnotation[] ch, bool flag, double scale, byte data, string display_digit)
+        private void CSV_Read(NationalInstruments.UI.ComplexPointAnnotation[] ch, bool flag, double scale, byte data, string display_digit)
         {
             double point_x = trackBar_glaph.Value / 10.0;
 
@@ -606,6 +641,9 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
         private delegate void Control_Properties(bool flg);
         private delegate void Control_Clear();
+        private delegate void Control_Text_Box(string str);
+        private delegate void Control_Color(System.Drawing.Color color);
+        private delegate void Control_Num(int num);
 
         private void textBox_CSV_Name_ReadOnly_Set(bool flg)
         {

@@ -79,6 +79,19 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
         private int  maxValue = 0;
 
+        //CSVファイル保存先
+        private string Save_CSV = Properties.Settings.Default.Save_CSV;
+
+        //グラフの背景色（番号）と線幅
+        internal static byte glaph_back_color_V = Properties.Settings.Default.glaph_back_color_V;
+        internal static byte glaph_back_color_F = Properties.Settings.Default.glaph_back_color_F;
+        internal static byte glaph_back_color_mm = Properties.Settings.Default.glaph_back_color_mm;
+        internal static byte glaph_back_color_mm2 = Properties.Settings.Default.glaph_back_color_mm2;
+        internal static float glaph_ch1_line_width = Properties.Settings.Default.glaph_ch1_line_width;
+        internal static float glaph_ch2_line_width = Properties.Settings.Default.glaph_ch2_line_width;
+        internal static float glaph_ch3_line_width = Properties.Settings.Default.glaph_ch3_line_width;
+        internal static float glaph_ch4_line_width = Properties.Settings.Default.glaph_ch4_line_width;
+
         #endregion
 
         Random random;
@@ -240,6 +253,14 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 
             }
             base.Dispose(disposing);
+        }
+
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (serialPort_Buluegiga.IsOpen)
+            {
+                serialPort_Buluegiga.Close();
+            }
         }
 
     }

@@ -203,7 +203,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 string read_line = CSV_File.ReadLine();
                 read_line = read_line.Remove(read_line.Length - 1, 1);
                 textBox_CSV_Name_Text(read_line);
-                for (byte i = 0; i < 9; i++)
+                for (byte i = 0; i < 8; i++)
                 {
                     read_line = CSV_File.ReadLine();
                 }
@@ -273,14 +273,14 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             {
                 glaph_back_color();
                 glaph_line_width();
-                Properties.Settings.Default.glaph_ch1_line_width = this.glaph_ch1_line_width;
-                Properties.Settings.Default.glaph_ch2_line_width = this.glaph_ch2_line_width;
-                Properties.Settings.Default.glaph_ch3_line_width = this.glaph_ch3_line_width;
-                Properties.Settings.Default.glaph_ch4_line_width = this.glaph_ch4_line_width;
-                Properties.Settings.Default.glaph_back_color_V = this.glaph_back_color_V;
-                Properties.Settings.Default.glaph_back_color_F = this.glaph_back_color_F;
-                Properties.Settings.Default.glaph_back_color_mm = this.glaph_back_color_mm;
-                Properties.Settings.Default.glaph_back_color_mm2 = this.glaph_back_color_mm2;
+                Properties.Settings.Default.glaph_ch1_line_width = MainForm.glaph_ch1_line_width;
+                Properties.Settings.Default.glaph_ch2_line_width = MainForm.glaph_ch2_line_width;
+                Properties.Settings.Default.glaph_ch3_line_width = MainForm.glaph_ch3_line_width;
+                Properties.Settings.Default.glaph_ch4_line_width = MainForm.glaph_ch4_line_width;
+                Properties.Settings.Default.glaph_back_color_V = MainForm.glaph_back_color_V;
+                Properties.Settings.Default.glaph_back_color_F = MainForm.glaph_back_color_F;
+                Properties.Settings.Default.glaph_back_color_mm = MainForm.glaph_back_color_mm;
+                Properties.Settings.Default.glaph_back_color_mm2 = MainForm.glaph_back_color_mm2;
                 Properties.Settings.Default.Save();
             }
         }
@@ -420,6 +420,44 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             {
                 MessageBox.Show("Please stop of measurement");
             }
+        }
+
+        /// <summary>
+        /// channel check box: show or hide the channel's plots
+        /// </summary>
+        private void Change_ch_Display(object sender, EventArgs e)
+        {
+            complexPlot_V_ch1.Visible = checkBox_ch1.Checked;
+            complexPlot_V_ch2.Visible = checkBox_ch2.Checked;
+            complexPlot_V_ch3.Visible = checkBox_ch3.Checked;
+            complexPlot_V_ch4.Visible = checkBox_ch4.Checked;
+
+            complexPlot_F_ch1.Visible = checkBox_ch1.Checked;
+            complexPlot_F_ch2.Visible = checkBox_ch2.Checked;
+            complexPlot_F_ch3.Visible = checkBox_ch3.Checked;
+            complexPlot_F_ch4.Visible = checkBox_ch4.Checked;
+
+            complexPlot_mm_ch1.Visible = checkBox_ch1.Checked;
+            complexPlot_mm_ch2.Visible = checkBox_ch2.Checked;
+            complexPlot_mm_ch3.Visible = checkBox_ch3.Checked;
+            complexPlot_mm_ch4.Visible = checkBox_ch4.Checked;
+
+            complexPlot_mm2_ch1.Visible = checkBox_ch1.Checked;
+            complexPlot_mm2_ch2.Visible = checkBox_ch2.Checked;
+            complexPlot_mm2_ch3.Visible = checkBox_ch3.Checked;
+            complexPlot_mm2_ch4.Visible = checkBox_ch4.Checked;
+        }
+
+        private void label_connect_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label_volt_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
         }
 
         #endregion
