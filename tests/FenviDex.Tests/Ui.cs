@@ -43,8 +43,36 @@ namespace FenviDex.Tests
             Set(Serial_Port_Init, "CmbPortName", "COM999");
             MainForm form = new MainForm();
             form.Show();
+            Get<Timer>(form, "timer_100ms").Enabled = false;   // the tests tick it themselves
             Call(form, "Data_Clear");
             return form;
+        }
+
+        // the main window connected, through Connect, to a port that only takes what is written (/dev/null),
+        // the dongle's connection event received; CSV files go to a fresh folder name under the temp folder
+        public static MainForm OpenConnected()
+        {
+            Environment.SetEnvironmentVariable("WIN32_SERIALPORT", "Bluegiga Bluetooth Low Energy (COM3)=/dev/null");
+            MainForm form = Open();
+            Environment.SetEnvironmentVariable("WIN32_SERIALPORT", null);
+            Set(form, "Save_CSV", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fenvidex-" + Guid.NewGuid().ToString("N")));
+            Call(form, "connectButton_Click", null, EventArgs.Empty);
+            Feed(form, Connection);
+            return form;
+        }
+
+        // Start, one frame and one tick per sample, Stop; the CSV file written
+        public static string Record(MainForm form, string name, params int[] ch1_codes)
+        {
+            Get<TextBox>(form, "textBox_CSV_Name").Text = name;
+            Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
+            foreach (int code in ch1_codes)
+            {
+                Feed(form, Frame(code, 0x200, 0x300, 0x500));
+                Tick(form);
+            }
+            Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
+            return Get<string>(form, "CSV_FileStream");
         }
 
         public static object Get(object target, string name)
