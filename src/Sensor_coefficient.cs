@@ -110,14 +110,14 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.groupBox_mm.Location = new System.Drawing.Point(12, 12);
             this.groupBox_mm.Name = "groupBox_mm";
             this.groupBox_mm.Size = new System.Drawing.Size(180, 130);
-            this.groupBox_mm.Text = "The coefficient of sensor (Length)";
+            this.groupBox_mm.Text = "Length";
             // 
             // groupBox_mm2
             // 
             this.groupBox_mm2.Location = new System.Drawing.Point(200, 12);
             this.groupBox_mm2.Name = "groupBox_mm2";
             this.groupBox_mm2.Size = new System.Drawing.Size(180, 130);
-            this.groupBox_mm2.Text = "The coefficient of sensor (Area)";
+            this.groupBox_mm2.Text = "Area";
             // 
             // label_ch1_mm, textBox_ch1_mm
             // 
