@@ -31,6 +31,7 @@ namespace FenviDex.Tests
                 Assert.True(Ui.Until(() => { Ui.Tick(form); return Ui.Get<bool>(Ui.Serial_Port_Init, "connect_flg"); }));
                 for (int i = 0; i < 10; i++) { Ui.Tick(form); }
                 Assert.Equal("OK", Ui.Get<TextBox>(form, "textBox_connect").Text);
+                Assert.True(Ui.Until(() => Math.Abs(((double[])Ui.Get(Ui.Receive_Data, "set_buf"))[0] - 1.2) < 0.01));
 
                 Ui.Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
                 Assert.True(Ui.Get<bool>(Ui.Receive_Data, "start_flg"));

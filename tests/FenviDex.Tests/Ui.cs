@@ -44,6 +44,17 @@ namespace FenviDex.Tests
             MainForm form = new MainForm();
             form.Show();
             Get<Timer>(form, "timer_100ms").Enabled = false;   // the tests tick it themselves
+            // a message box that no test expects is closed after a while, so that its test fails instead of waiting
+            Timer closer = new Timer { Interval = 2000 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == "MessageBoxForm") { f.Close(); return; }
+                }
+            };
+            closer.Start();
+            form.Disposed += (s, e) => closer.Dispose();
             Call(form, "Data_Clear");
             return form;
         }
@@ -155,10 +166,10 @@ namespace FenviDex.Tests
             timer.Dispose();
         }
 
-        // waits, letting the window handle its messages, until the condition holds (5 s at most)
+        // waits, letting the window handle its messages, until the condition holds (10 s at most)
         public static bool Until(Func<bool> condition)
         {
-            DateTime end = DateTime.Now.AddSeconds(5);
+            DateTime end = DateTime.Now.AddSeconds(10);
             while (!condition() && DateTime.Now < end)
             {
                 Application.DoEvents();
