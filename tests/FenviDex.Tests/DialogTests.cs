@@ -70,6 +70,7 @@ namespace FenviDex.Tests
         public void Graphic_option_OK_colours_the_graphs_and_sets_the_line_widths_at_most_10()
         {
             var form = Ui.Open();
+            Color capacitance = Ui.Get<ComplexGraph>(form, "complexGraph_F").PlotAreaColor;
             Menu(form, "グラフオプションToolStripMenuItem_Click", "Glaph_Option", d =>
             {
                 Ui.Get<ComboBox>(d, "comboBox_V_Back_Color").SelectedIndex = 2;
@@ -78,7 +79,7 @@ namespace FenviDex.Tests
                 Type(d, "textBox_V_ch3_Line_Width", "5");
             }, "button_GOP_OK");
             Assert.Equal(Color.Pink, Ui.Get<ComplexGraph>(form, "complexGraph_V").PlotAreaColor);
-            Assert.Equal(Color.White, Ui.Get<ComplexGraph>(form, "complexGraph_F").PlotAreaColor);
+            Assert.Equal(capacitance, Ui.Get<ComplexGraph>(form, "complexGraph_F").PlotAreaColor);
             Assert.Equal(10, Ui.Get<ComplexPlot>(form, "complexPlot_mm2_ch1").LineWidth);
             Assert.Equal(0, Ui.Get<ComplexPlot>(form, "complexPlot_V_ch2").LineWidth);
             Assert.Equal(5, Ui.Get<ComplexPlot>(form, "complexPlot_F_ch3").LineWidth);
