@@ -39,7 +39,7 @@ namespace NationalInstruments.UI.WindowsForms
         }
 
         // the range the axis shows: its Range, widened to the visible plots' data unless the mode is Fixed
-        public Range ShownRange(ComplexAxis axis)
+        private Range ShownRange(ComplexAxis axis)
         {
             double min = axis.Range.Minimum, max = axis.Range.Maximum;
             if (axis.Mode != AxisMode.Fixed)

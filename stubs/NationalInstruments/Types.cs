@@ -34,11 +34,9 @@ namespace NationalInstruments.UI
     {
         public FormatString(FormatStringMode mode, string format)
         {
-            Mode = mode;
             Format = format;
         }
 
-        public FormatStringMode Mode { get; private set; }
         public string Format { get; private set; }
     }
 
