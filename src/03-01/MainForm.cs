@@ -570,7 +570,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             double val = 3.33;
             short x_div = 4096;
 
-            if (Receive_Data.ch1_data.Count > 0)
+            if (Receive_Data.ch1_data.Count > 1)
             {
                 glaph_data = ((double)(Receive_Data.ch1_data.Dequeue() << 8));
                 glaph_data += Receive_Data.ch1_data.Dequeue();
@@ -585,7 +585,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 glaph_data = 0;
             }
 
-            if (Receive_Data.ch2_data.Count > 0)
+            if (Receive_Data.ch2_data.Count > 1)
             {
                 glaph_data = (double)(Receive_Data.ch2_data.Dequeue() << 8);
                 glaph_data += Receive_Data.ch2_data.Dequeue();
@@ -600,7 +600,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 glaph_data = 0;
             }
 
-            if (Receive_Data.ch3_data.Count > 0)
+            if (Receive_Data.ch3_data.Count > 1)
             {
                 glaph_data = (double)(Receive_Data.ch3_data.Dequeue() << 8);
                 glaph_data += Receive_Data.ch3_data.Dequeue();
@@ -615,7 +615,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 glaph_data = 0;
             }
 
-            if (Receive_Data.ch4_data.Count > 0)
+            if (Receive_Data.ch4_data.Count > 1)
             {
                 glaph_data = (double)(Receive_Data.ch4_data.Dequeue() << 8);
                 glaph_data += Receive_Data.ch4_data.Dequeue();

@@ -31,6 +31,13 @@ namespace FenviDex.Tests
             Assert.Equal(1.664593505859375, Val(0, 1), 9);
             Assert.Equal(0, Val(0, 2));                       // below its offset: 0, not negative
             Assert.Equal(2.497093505859375, Val(0, 3), 9);    // 0x0C inside a frame is data
+
+            // a frame cut short in ch4: the whole channels decode, ch4 keeps its value, the next frame decodes
+            Ui.Feed(form, 0x0C, 0x08, 0x00, 0xE9, 0x08, 0x00, 0xE9, 0x08, 0x00, 0xE9, 0x04, 0x1F);
+            Assert.Equal(1.564593505859375, Val(0, 0), 9);
+            Assert.Equal(2.497093505859375, Val(0, 3), 9);
+            Ui.Feed(form, Ui.Frame(0x400, 0x800, 0x010, 0x400));
+            Assert.Equal(0.832093505859375, Val(0, 3), 9);
             form.Close();
         }
 
