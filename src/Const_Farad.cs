@@ -26,6 +26,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             if (Number_Input.Text_Box_Num_Chk(this, textBox_const_farad, out val))
             {
                 Receive_Data.const_farad = val;
+                DialogResult = DialogResult.OK;
             }
         }
 
@@ -64,7 +65,6 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             // 
             // button_OK
             // 
-            this.button_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.button_OK.Location = new System.Drawing.Point(124, 45);
             this.button_OK.Name = "button_OK";
             this.button_OK.Size = new System.Drawing.Size(75, 23);

@@ -47,8 +47,11 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         private void button_OK_Click(object sender, EventArgs e)
         {
             double ch1_mm, ch2_mm, ch3_mm, ch4_mm, ch1_mm2, ch2_mm2, ch3_mm2, ch4_mm2;
-            if (!Flg
-                && Number_Input.Text_Box_Num_Chk(this, textBox_ch1_mm, out ch1_mm)
+            if (Flg)
+            {
+                DialogResult = DialogResult.OK;
+            }
+            else if (Number_Input.Text_Box_Num_Chk(this, textBox_ch1_mm, out ch1_mm)
                 && Number_Input.Text_Box_Num_Chk(this, textBox_ch2_mm, out ch2_mm)
                 && Number_Input.Text_Box_Num_Chk(this, textBox_ch3_mm, out ch3_mm)
                 && Number_Input.Text_Box_Num_Chk(this, textBox_ch4_mm, out ch4_mm)
@@ -65,6 +68,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 Receive_Data.const_ch2_mm2 = ch2_mm2;
                 Receive_Data.const_ch3_mm2 = ch3_mm2;
                 Receive_Data.const_ch4_mm2 = ch4_mm2;
+                DialogResult = DialogResult.OK;
             }
         }
 
@@ -233,7 +237,6 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             // 
             // button_OK
             // 
-            this.button_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.button_OK.Location = new System.Drawing.Point(224, 175);
             this.button_OK.Name = "button_OK";
             this.button_OK.Size = new System.Drawing.Size(75, 23);
