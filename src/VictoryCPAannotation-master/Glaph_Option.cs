@@ -45,7 +45,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             textBox_V_ch4_Line_Width.Text = MainForm.glaph_ch4_line_width.ToString();
         }
 
-        private float Text_Box_Num_Chk(TextBox tb){
+        private float Text_Box_Num_Chk(TextBox tb, float line_width){
             float vv = 0;
             if (tb.Text == "")
             {
@@ -58,8 +58,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                vv = line_width;
             }
             if (vv > 10) { vv = 10; }
+            if (vv < 1) { vv = 1; }
             return vv;
         }
 
@@ -70,10 +72,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             MainForm.glaph_back_color_mm = (byte)comboBox_mm_Back_Color.SelectedIndex;
             MainForm.glaph_back_color_mm2 = (byte)comboBox_mm2_Back_Color.SelectedIndex;
 
-            MainForm.glaph_ch1_line_width = Text_Box_Num_Chk(textBox_V_ch1_Line_Width);
-            MainForm.glaph_ch2_line_width = Text_Box_Num_Chk(textBox_V_ch2_Line_Width);
-            MainForm.glaph_ch3_line_width = Text_Box_Num_Chk(textBox_V_ch3_Line_Width);
-            MainForm.glaph_ch4_line_width = Text_Box_Num_Chk(textBox_V_ch4_Line_Width);
+            MainForm.glaph_ch1_line_width = Text_Box_Num_Chk(textBox_V_ch1_Line_Width, MainForm.glaph_ch1_line_width);
+            MainForm.glaph_ch2_line_width = Text_Box_Num_Chk(textBox_V_ch2_Line_Width, MainForm.glaph_ch2_line_width);
+            MainForm.glaph_ch3_line_width = Text_Box_Num_Chk(textBox_V_ch3_Line_Width, MainForm.glaph_ch3_line_width);
+            MainForm.glaph_ch4_line_width = Text_Box_Num_Chk(textBox_V_ch4_Line_Width, MainForm.glaph_ch4_line_width);
 
             this.Close();
         }
@@ -320,6 +322,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.textBox_V_ch4_Line_Width.Size = new System.Drawing.Size(100, 19);
             this.textBox_V_ch4_Line_Width.TabIndex = 14;
             this.textBox_V_ch4_Line_Width.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBox_V_ch4_Line_Width.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // label_V_ch3_Line_Width
             // 
@@ -337,6 +340,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.textBox_V_ch3_Line_Width.Size = new System.Drawing.Size(100, 19);
             this.textBox_V_ch3_Line_Width.TabIndex = 11;
             this.textBox_V_ch3_Line_Width.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBox_V_ch3_Line_Width.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // label_V_ch2_Line_Width
             // 
@@ -354,6 +358,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.textBox_V_ch2_Line_Width.Size = new System.Drawing.Size(100, 19);
             this.textBox_V_ch2_Line_Width.TabIndex = 8;
             this.textBox_V_ch2_Line_Width.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBox_V_ch2_Line_Width.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // Glaph_Option
             // 

@@ -67,7 +67,7 @@ namespace FenviDex.Tests
         }
 
         [Fact]
-        public void Graphic_option_OK_colours_the_graphs_and_sets_the_line_widths_at_most_10()
+        public void Graphic_option_OK_colours_the_graphs_and_sets_the_line_widths_from_1_to_10()
         {
             var form = Ui.Open();
             Color capacitance = Ui.Get<ComplexGraph>(form, "complexGraph_F").PlotAreaColor;
@@ -81,7 +81,7 @@ namespace FenviDex.Tests
             Assert.Equal(Color.Pink, Ui.Get<ComplexGraph>(form, "complexGraph_V").PlotAreaColor);
             Assert.Equal(capacitance, Ui.Get<ComplexGraph>(form, "complexGraph_F").PlotAreaColor);
             Assert.Equal(10, Ui.Get<ComplexPlot>(form, "complexPlot_mm2_ch1").LineWidth);
-            Assert.Equal(0, Ui.Get<ComplexPlot>(form, "complexPlot_V_ch2").LineWidth);
+            Assert.Equal(1, Ui.Get<ComplexPlot>(form, "complexPlot_V_ch2").LineWidth);
             Assert.Equal(5, Ui.Get<ComplexPlot>(form, "complexPlot_F_ch3").LineWidth);
             Assert.Equal((byte)2, Ui.Get<byte>(Ui.Settings, "glaph_back_color_V"));
             Assert.Equal(5f, Ui.Get<float>(Ui.Settings, "glaph_ch3_line_width"));
