@@ -197,9 +197,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 MessageBox.Show("Not found");
                 return;
             }
+            StreamReader CSV_File = null;
             try
             {
-                StreamReader CSV_File = new StreamReader(Read_CSV, Encoding.Default);
+                CSV_File = new StreamReader(Read_CSV, Encoding.Default);
                 string read_line = CSV_File.ReadLine();
                 read_line = read_line.Remove(read_line.Length - 1, 1);
                 textBox_CSV_Name_Text(read_line);
@@ -240,6 +241,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             }
             catch (Exception e)
             {
+                if (CSV_File != null) { CSV_File.Close(); }
                 MessageBox.Show(e.Message);
             }
         }
