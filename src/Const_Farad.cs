@@ -23,7 +23,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         private void button_OK_Click(object sender, EventArgs e)
         {
             double val;
-            if (Number_Input.Text_Box_Num_Chk(this, textBox_const_farad, out val))
+            if (Number_Input.Text_Box_Num_Chk(textBox_const_farad, out val))
             {
                 Receive_Data.const_farad = val;
                 DialogResult = DialogResult.OK;

@@ -39,10 +39,11 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         private void button_OK_Click(object sender, EventArgs e)
         {
             double position;
-            if (Number_Input.Text_Box_Num_Chk(this, textBox_position, out position))
+            if (Number_Input.Text_Box_Num_Chk(textBox_position, out position))
             {
                 MainForm.Read_CSV = textBox_file.Text;
                 MainForm.Read_End = (int)Math.Round(position * 10);
+                DialogResult = DialogResult.OK;
             }
         }
 
@@ -107,7 +108,6 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             // 
             // button_OK
             // 
-            this.button_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.button_OK.Location = new System.Drawing.Point(315, 70);
             this.button_OK.Name = "button_OK";
             this.button_OK.Size = new System.Drawing.Size(75, 23);

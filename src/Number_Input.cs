@@ -16,15 +16,14 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 || (e.KeyChar == '.' && target.Text.Length != 0 && target.Text.IndexOf('.') < 0));
         }
 
-        // 数値でなければメッセージを出して false（フォームは閉じない）
-        internal static bool Text_Box_Num_Chk(Form form, TextBox tb, out double val)
+        // 数値でなければメッセージを出して false（呼び出し側はフォームを閉じない）
+        internal static bool Text_Box_Num_Chk(TextBox tb, out double val)
         {
             if (double.TryParse(tb.Text, out val))
             {
                 return true;
             }
             MessageBox.Show("Please input a number: " + tb.Text);
-            form.DialogResult = DialogResult.None;
             return false;
         }
     }

@@ -51,14 +51,14 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             {
                 DialogResult = DialogResult.OK;
             }
-            else if (Number_Input.Text_Box_Num_Chk(this, textBox_ch1_mm, out ch1_mm)
-                && Number_Input.Text_Box_Num_Chk(this, textBox_ch2_mm, out ch2_mm)
-                && Number_Input.Text_Box_Num_Chk(this, textBox_ch3_mm, out ch3_mm)
-                && Number_Input.Text_Box_Num_Chk(this, textBox_ch4_mm, out ch4_mm)
-                && Number_Input.Text_Box_Num_Chk(this, textBox_ch1_mm2, out ch1_mm2)
-                && Number_Input.Text_Box_Num_Chk(this, textBox_ch2_mm2, out ch2_mm2)
-                && Number_Input.Text_Box_Num_Chk(this, textBox_ch3_mm2, out ch3_mm2)
-                && Number_Input.Text_Box_Num_Chk(this, textBox_ch4_mm2, out ch4_mm2))
+            else if (Number_Input.Text_Box_Num_Chk(textBox_ch1_mm, out ch1_mm)
+                && Number_Input.Text_Box_Num_Chk(textBox_ch2_mm, out ch2_mm)
+                && Number_Input.Text_Box_Num_Chk(textBox_ch3_mm, out ch3_mm)
+                && Number_Input.Text_Box_Num_Chk(textBox_ch4_mm, out ch4_mm)
+                && Number_Input.Text_Box_Num_Chk(textBox_ch1_mm2, out ch1_mm2)
+                && Number_Input.Text_Box_Num_Chk(textBox_ch2_mm2, out ch2_mm2)
+                && Number_Input.Text_Box_Num_Chk(textBox_ch3_mm2, out ch3_mm2)
+                && Number_Input.Text_Box_Num_Chk(textBox_ch4_mm2, out ch4_mm2))
             {
                 Receive_Data.const_ch1_mm = ch1_mm;
                 Receive_Data.const_ch2_mm = ch2_mm;

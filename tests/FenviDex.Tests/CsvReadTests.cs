@@ -28,8 +28,15 @@ namespace FenviDex.Tests
             string csv = Ui.Record(form, "load", 0x400, 0x500, 0x600, 0x700);
             Ui.Call(form, "button_clear_Click", null, EventArgs.Empty);
 
-            Read(form, csv, "0.2");
+            // a position that is not a number is refused and the dialog stays open to correct it
+            string message = Ui.Refused("Form_Read_CSV", d =>
+            {
+                Ui.Get<TextBox>(d, "textBox_file").Text = csv;
+                Ui.Get<TextBox>(d, "textBox_position").Text = "";
+            }, d => Ui.Get<TextBox>(d, "textBox_position").Text = "0.2",
+                () => Ui.Call(form, "CSVファイル読み込みToolStripMenuItem_Click", null, EventArgs.Empty));
             File.Delete(csv);
+            Assert.Equal("Please input a number: ", message);
             Assert.Equal("load", Ui.Get<TextBox>(form, "textBox_CSV_Name").Text);
             var track = Ui.Get<TrackBar>(form, "trackBar_glaph");
             Assert.Equal(3, track.Maximum);

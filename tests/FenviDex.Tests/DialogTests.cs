@@ -110,17 +110,8 @@ namespace FenviDex.Tests
             Assert.Equal(7.0, Ui.Get<double>(Ui.Settings, "const_ch4_mm2"));
 
             // an empty box is refused with a message and the dialog stays open with what was typed
-            string message = null;
-            Timer again = new Timer { Interval = 100 };
-            Ui.WithModal("Sensor_coefficient", d =>
-            {
-                Type(d, "textBox_ch1_mm", "");
-                Type(d, "textBox_ch2_mm", "4");
-                message = Ui.Message(() => Ui.Get<Button>(d, "button_OK").PerformClick());
-                again.Tick += (s, e) => { again.Stop(); Type(d, "textBox_ch1_mm", "2.5"); Ui.Get<Button>(d, "button_OK").PerformClick(); };
-                again.Start();
-            }, () => Ui.Call(form, "センサー係数ToolStripMenuItem_Click", null, EventArgs.Empty));
-            again.Dispose();
+            string message = Ui.Refused("Sensor_coefficient", d => { Type(d, "textBox_ch1_mm", ""); Type(d, "textBox_ch2_mm", "4"); },
+                d => Type(d, "textBox_ch1_mm", "2.5"), () => Ui.Call(form, "センサー係数ToolStripMenuItem_Click", null, EventArgs.Empty));
             Assert.Equal("Please input a number: ", message);
             Assert.Equal(4.0, Ui.Get<double>(Ui.Settings, "const_ch2_mm"));
 

@@ -166,6 +166,23 @@ namespace FenviDex.Tests
             timer.Dispose();
         }
 
+        // runs start, which opens the dialog; fill leaves a box that is not a number and OK is refused with a message
+        // (its text is returned); then, the dialog still open, retry corrects it and OK is pressed again
+        public static string Refused(string dialog, Action<Form> fill, Action<Form> retry, Action start)
+        {
+            string message = null;
+            Timer again = new Timer { Interval = 100 };
+            WithModal(dialog, d =>
+            {
+                fill(d);
+                message = Message(() => Get<Button>(d, "button_OK").PerformClick());
+                again.Tick += (s, e) => { again.Stop(); retry(d); Get<Button>(d, "button_OK").PerformClick(); };
+                again.Start();
+            }, start);
+            again.Dispose();
+            return message;
+        }
+
         // waits, letting the window handle its messages, until the condition holds (10 s at most)
         public static bool Until(Func<bool> condition)
         {
