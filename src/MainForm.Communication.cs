@@ -145,11 +145,11 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             {
                 if (BT_Slave_flg)
                 {
-                    this.serialPort_Buluegiga.Write(data_Bt_Slave_Enble, 0, data_Bt_Slave_Enble.GetLength(0));
+                    this.serialPort_Bluegiga.Write(data_Bt_Slave_Enble, 0, data_Bt_Slave_Enble.GetLength(0));
                 }
                 else if (!BT_Slave_flg)
                 {
-                    this.serialPort_Buluegiga.Write(data, 0, data.GetLength(0));
+                    this.serialPort_Bluegiga.Write(data, 0, data.GetLength(0));
                 }
             }
             catch(TimeoutException ex)
@@ -162,7 +162,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             byte[] data = { 0x00, 0x05, 0x06, 0x08, 0x20, 0x00, 0x20, 0x00, 0x07 };
             try
             {
-                this.serialPort_Buluegiga.Write(data, 0, data.GetLength(0));
+                this.serialPort_Bluegiga.Write(data, 0, data.GetLength(0));
             }
             catch (TimeoutException ex)
             {
@@ -174,7 +174,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             byte[] data = { 0x00, 0x09, 0x03, 0x02, 0x00, 0x08, 0x00, 0x18, 0x00, 0x00, 0x00, 0x64, 0x00 };
             try
             {
-                this.serialPort_Buluegiga.Write(data, 0, data.GetLength(0));
+                this.serialPort_Bluegiga.Write(data, 0, data.GetLength(0));
             }
             catch (TimeoutException ex)
             {
@@ -186,15 +186,15 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         #region serialPort1関連
         private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            if (!serialPort_Buluegiga.IsOpen)//Close Proccess from the main thread
+            if (!serialPort_Bluegiga.IsOpen)//Close Proccess from the main thread
             {
                 return;
             }
             try
             {
                 byte[] rd_buf;
-                rd_buf = new byte[this.serialPort_Buluegiga.BytesToRead];
-                this.serialPort_Buluegiga.Read(rd_buf, 0, rd_buf.Length);
+                rd_buf = new byte[this.serialPort_Bluegiga.BytesToRead];
+                this.serialPort_Bluegiga.Read(rd_buf, 0, rd_buf.Length);
                 foreach (byte rd_buf_data in rd_buf)
                 {
                     Receive_Data.data_buf.Enqueue(rd_buf_data);
@@ -239,14 +239,14 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             {
                 string sPortName;
                 Serial_Port_Init.PortsTable.TryGetValue(Serial_Port_Init.CmbPortName, out sPortName);
-                serialPort_Buluegiga.PortName = (string)sPortName;
+                serialPort_Bluegiga.PortName = (string)sPortName;
             }
 
-            serialPort_Buluegiga.BaudRate = int.Parse(Serial_Port_Init.BaudRate);
-            serialPort_Buluegiga.DataBits = int.Parse(Serial_Port_Init.DataBits);
-            serialPort_Buluegiga.Parity = (Parity)Serial_Port_Init.Parity;
-            serialPort_Buluegiga.StopBits = (StopBits)Serial_Port_Init.StopBits;
-            serialPort_Buluegiga.ReceivedBytesThreshold = 1;
+            serialPort_Bluegiga.BaudRate = int.Parse(Serial_Port_Init.BaudRate);
+            serialPort_Bluegiga.DataBits = int.Parse(Serial_Port_Init.DataBits);
+            serialPort_Bluegiga.Parity = (Parity)Serial_Port_Init.Parity;
+            serialPort_Bluegiga.StopBits = (StopBits)Serial_Port_Init.StopBits;
+            serialPort_Bluegiga.ReceivedBytesThreshold = 1;
         }
         #endregion
 
@@ -255,10 +255,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         private void connectButton_Click(object sender, EventArgs e) // connectの処理
         {
             Receive_Data.set_flag = 0;
-            if (serialPort_Buluegiga.IsOpen)
+            if (serialPort_Bluegiga.IsOpen)
             {
                 serialPort1_SETMODE_Send(NG);
-                serialPort_Buluegiga.Close();
+                serialPort_Bluegiga.Close();
                 connectButton_Text("Connect");
                 Start_Flg_Chk(NG);
                 textBox_COMport_Clear();
@@ -270,9 +270,9 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 SerialPort1_Set();
                 try
                 {
-                    serialPort_Buluegiga.Open();
+                    serialPort_Bluegiga.Open();
                     connectButton_Text("Disconnect");
-                    textBox_COMport_Text(serialPort_Buluegiga.PortName.ToString());
+                    textBox_COMport_Text(serialPort_Bluegiga.PortName.ToString());
                     serialPort1_set_adv_parameters_Send();
                 }
                 catch (Exception ex)
@@ -284,7 +284,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
         private void RefreshtButton_Click(object sender, EventArgs e) //refreshの処理
         {
-            if (serialPort_Buluegiga.IsOpen)
+            if (serialPort_Bluegiga.IsOpen)
             {
                 if (Serial_Port_Init.connect_flg)
                 {

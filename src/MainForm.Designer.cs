@@ -13,7 +13,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.timer_100ms = new System.Windows.Forms.Timer(this.components);
-            this.serialPort_Buluegiga = new System.IO.Ports.SerialPort(this.components);
+            this.serialPort_Bluegiga = new System.IO.Ports.SerialPort(this.components);
             this.ComplexPointAnnotation_V_ch1 = new NationalInstruments.UI.ComplexPointAnnotation();
             this.complexXAxis_V = new NationalInstruments.UI.ComplexXAxis();
             this.complexYAxis_V = new NationalInstruments.UI.ComplexYAxis();
@@ -168,11 +168,11 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.timer_100ms.Enabled = true;
             this.timer_100ms.Tick += new System.EventHandler(this.timer_100ms_Tick);
             // 
-            // serialPort_Buluegiga
+            // serialPort_Bluegiga
             // 
-            this.serialPort_Buluegiga.BaudRate = 115200;
-            this.serialPort_Buluegiga.PortName = "COM0";
-            this.serialPort_Buluegiga.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort1_DataReceived);
+            this.serialPort_Bluegiga.BaudRate = 115200;
+            this.serialPort_Bluegiga.PortName = "COM0";
+            this.serialPort_Bluegiga.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort1_DataReceived);
             // 
             // ComplexPointAnnotation_V_ch1
             // 

@@ -251,9 +251,9 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         /// </summary>
         public void SerialPort_setting_Form_Closed()
         {
-            if (serialPort_Buluegiga.IsOpen == true)
+            if (serialPort_Bluegiga.IsOpen == true)
             {
-                serialPort_Buluegiga.Close();
+                serialPort_Bluegiga.Close();
             }
             SerialPort1_Set();
             connectButton_Text("Connect");
@@ -520,7 +520,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 if (Serial_Port_Init.connect_flg == false)
                 {
                     progressBar_battery.Value = 0;
-                    if (serialPort_Buluegiga.IsOpen == true)
+                    if (serialPort_Bluegiga.IsOpen == true)
                     {
                         serialPort1_SETMODE_Send(BT_Slave_flag);
                     }

@@ -101,7 +101,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         NationalInstruments.UI.ComplexPointAnnotation[] mm_ch = new NationalInstruments.UI.ComplexPointAnnotation[4];
         NationalInstruments.UI.ComplexPointAnnotation[] mm2_ch = new NationalInstruments.UI.ComplexPointAnnotation[4];
 
-        private SerialPort serialPort_Buluegiga;
+        private SerialPort serialPort_Bluegiga;
         private System.Windows.Forms.NotifyIcon notifyIcon;
         private System.Windows.Forms.ToolStripMenuItem 環境設定ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem シリアルポート設定ToolStripMenuItem;
@@ -257,9 +257,9 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (serialPort_Buluegiga.IsOpen)
+            if (serialPort_Bluegiga.IsOpen)
             {
-                serialPort_Buluegiga.Close();
+                serialPort_Bluegiga.Close();
             }
         }
 

@@ -47,7 +47,7 @@ namespace FenviDex.Tests
                     Ui.Get<ComboBox>(d, "comboBox_baud_rate").SelectedItem = "9600";
                     Ui.Get<ComboBox>(d, "comboBox_parity").SelectedItem = Parity.Even;
                 });
-                object port = Ui.Get(form, "serialPort_Buluegiga");
+                object port = Ui.Get(form, "serialPort_Bluegiga");
                 Assert.Equal("/dev/null", Ui.Get<string>(port, "PortName"));
                 Assert.Equal(9600, Ui.Get<int>(port, "BaudRate"));
                 Assert.Equal(Parity.Even, Ui.Get<Parity>(port, "Parity"));

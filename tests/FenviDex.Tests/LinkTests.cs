@@ -49,7 +49,7 @@ namespace FenviDex.Tests
 
                 Ui.Call(form, "connectButton_Click", null, EventArgs.Empty);
                 Assert.Equal("Connect", Ui.Get<Button>(form, "connectButton").Text);
-                Assert.False(Ui.Get<bool>(Ui.Get(form, "serialPort_Buluegiga"), "IsOpen"));
+                Assert.False(Ui.Get<bool>(Ui.Get(form, "serialPort_Bluegiga"), "IsOpen"));
                 form.Close();
             }
             finally
@@ -79,7 +79,7 @@ namespace FenviDex.Tests
             var form = Ui.Open();
             Environment.SetEnvironmentVariable("WIN32_SERIALPORT", null);
             Ui.Call(form, "connectButton_Click", null, EventArgs.Empty);
-            object port = Ui.Get(form, "serialPort_Buluegiga");
+            object port = Ui.Get(form, "serialPort_Bluegiga");
             Assert.True(Ui.Get<bool>(port, "IsOpen"));
             form.Close();
             Assert.False(Ui.Get<bool>(port, "IsOpen"));
