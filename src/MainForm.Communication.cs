@@ -59,7 +59,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         private void trackBar_glaph_Value(int num) { if (this.trackBar_glaph.InvokeRequired) { Control_Num Ctl = new Control_Num(trackBar_glaph_Value); this.Invoke(Ctl, num); return; } this.trackBar_glaph.Value = num; }
         private void trackBar_glaph_Maximum (int num) { if (this.trackBar_glaph.InvokeRequired) { Control_Num Ctl = new Control_Num(trackBar_glaph_Maximum); this.Invoke(Ctl, num); return; } this.trackBar_glaph.Maximum = num; }
         private void trackBar_glaph_Enabled_Set(bool flg) { if (this.trackBar_glaph.InvokeRequired) { Control_Properties Ctl = new Control_Properties(trackBar_glaph_Enabled_Set); this.Invoke(Ctl, flg); return; } this.trackBar_glaph.Enabled = flg; }
-        private void RefreshtButton_Text(string str) { if (this.RefreshtButton.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(RefreshtButton_Text); this.Invoke(Ctl, str); return; } this.RefreshtButton.Text = str; }
+        private void startButton_Text(string str) { if (this.startButton.InvokeRequired) { Control_Text_Box Ctl = new Control_Text_Box(startButton_Text); this.Invoke(Ctl, str); return; } this.startButton.Text = str; }
         //***********************************
         //コントロールへの書き込み用コーナー終
         //***********************************
@@ -282,7 +282,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             }
         }
 
-        private void RefreshtButton_Click(object sender, EventArgs e) //refreshの処理
+        private void startButton_Click(object sender, EventArgs e) //start/stopの処理
         {
             if (serialPort_Bluegiga.IsOpen)
             {

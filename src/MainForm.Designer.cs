@@ -45,7 +45,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.label_time = new System.Windows.Forms.Label();
             this.connectButton = new System.Windows.Forms.Button();
             this.textBox_timer = new System.Windows.Forms.TextBox();
-            this.RefreshtButton = new System.Windows.Forms.Button();
+            this.startButton = new System.Windows.Forms.Button();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.button_Reset = new System.Windows.Forms.Button();
             this.label_ch4_offset = new System.Windows.Forms.Label();
@@ -374,7 +374,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.Main_panel.Controls.Add(this.label_time);
             this.Main_panel.Controls.Add(this.connectButton);
             this.Main_panel.Controls.Add(this.textBox_timer);
-            this.Main_panel.Controls.Add(this.RefreshtButton);
+            this.Main_panel.Controls.Add(this.startButton);
             this.Main_panel.Controls.Add(this.groupBox5);
             this.Main_panel.Controls.Add(this.textBox_COMport);
             this.Main_panel.Controls.Add(this.label_sec);
@@ -502,15 +502,15 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.textBox_timer.TabIndex = 42;
             this.textBox_timer.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // RefreshtButton
+            // startButton
             // 
-            this.RefreshtButton.Location = new System.Drawing.Point(746, 554);
-            this.RefreshtButton.Name = "RefreshtButton";
-            this.RefreshtButton.Size = new System.Drawing.Size(75, 23);
-            this.RefreshtButton.TabIndex = 4;
-            this.RefreshtButton.Text = "Start";
-            this.RefreshtButton.UseVisualStyleBackColor = true;
-            this.RefreshtButton.Click += new System.EventHandler(this.RefreshtButton_Click);
+            this.startButton.Location = new System.Drawing.Point(746, 554);
+            this.startButton.Name = "startButton";
+            this.startButton.Size = new System.Drawing.Size(75, 23);
+            this.startButton.TabIndex = 4;
+            this.startButton.Text = "Start";
+            this.startButton.UseVisualStyleBackColor = true;
+            this.startButton.Click += new System.EventHandler(this.startButton_Click);
             // 
             // groupBox5
             // 

@@ -338,7 +338,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 if (Receive_Data.hour_timer_cnt < 36000)
                 {
                     Receive_Data.start_flg = true;
-                    RefreshtButton_Text("Stop");
+                    startButton_Text("Stop");
                     textBox_CSV_Name_ReadOnly_Set(true);
                     textBox_ch1_offset_ReadOnly_Set(true);
                     textBox_ch2_offset_ReadOnly_Set(true);
@@ -404,7 +404,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             {
                 Receive_Data.start_flg = false;
                 trackBar_glaph_Enabled_Set(true);
-                RefreshtButton_Text("Start");
+                startButton_Text("Start");
                 TrackBar_Value_change();
             }
         }

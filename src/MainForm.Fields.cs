@@ -170,7 +170,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         private NationalInstruments.UI.ComplexPlot complexPlot_mm_ch2;
         private NationalInstruments.UI.ComplexPlot complexPlot_mm_ch3;
         private NationalInstruments.UI.ComplexPlot complexPlot_mm_ch4;
-        private System.Windows.Forms.Button RefreshtButton;
+        private System.Windows.Forms.Button startButton;
         private System.Windows.Forms.Button connectButton;
         private System.Windows.Forms.TextBox textBox_COMport;
         private System.Windows.Forms.Label label_port;

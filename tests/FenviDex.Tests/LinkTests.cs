@@ -33,11 +33,11 @@ namespace FenviDex.Tests
                 Assert.Equal("OK", Ui.Get<TextBox>(form, "textBox_connect").Text);
                 Assert.True(Ui.Until(() => Math.Abs(((double[])Ui.Get(Ui.Receive_Data, "set_buf"))[0] - 1.2) < 0.01));
 
-                Ui.Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
+                Ui.Call(form, "startButton_Click", null, EventArgs.Empty);
                 Assert.True(Ui.Get<bool>(Ui.Receive_Data, "start_flg"));
                 Assert.True(Ui.Until(() => { Ui.Tick(form); return !Ui.Get<bool>(Ui.Receive_Data, "start_flg"); }));
                 Assert.True(Ui.Until(() => Ui.Get<TextBox>(form, "textBox_connect").Text == "NG"));
-                Assert.Equal("Start", Ui.Get<Button>(form, "RefreshtButton").Text);
+                Assert.Equal("Start", Ui.Get<Button>(form, "startButton").Text);
 
                 string[] rows = File.ReadAllLines(Ui.Get<string>(form, "CSV_FileStream")).Skip(9).ToArray();
                 Assert.NotEmpty(rows);

@@ -18,16 +18,16 @@ namespace FenviDex.Tests
             Ui.Get<TextBox>(form, "textBox_ch1_offset").Text = "0.5";
             Ui.Get<TextBox>(form, "textBox_ch2_offset").Text = "";
 
-            Ui.Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
-            Assert.Equal("Stop", Ui.Get<Button>(form, "RefreshtButton").Text);
+            Ui.Call(form, "startButton_Click", null, EventArgs.Empty);
+            Assert.Equal("Stop", Ui.Get<Button>(form, "startButton").Text);
             Assert.Equal(0.5, Ui.Get<double>(Ui.Receive_Data, "ch1_cable_farad"));
             Assert.Equal("0", Ui.Get<TextBox>(form, "textBox_ch2_offset").Text);
             Assert.True(Ui.Get<TextBox>(form, "textBox_CSV_Name").ReadOnly);
 
             Ui.Feed(form, Ui.Frame(0x800, 0x200, 0x300, 0x500));
             for (int i = 0; i < 5; i++) { Ui.Tick(form); }   // without new frames, three ticks at most are kept
-            Ui.Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
-            Assert.Equal("Start", Ui.Get<Button>(form, "RefreshtButton").Text);
+            Ui.Call(form, "startButton_Click", null, EventArgs.Empty);
+            Assert.Equal("Start", Ui.Get<Button>(form, "startButton").Text);
             Assert.True(Ui.Get<TrackBar>(form, "trackBar_glaph").Enabled);
             Assert.Equal(2, Ui.Get<TrackBar>(form, "trackBar_glaph").Maximum);
 
@@ -50,14 +50,14 @@ namespace FenviDex.Tests
         public void A_measurement_stops_itself_after_one_hour_and_cannot_start_again()
         {
             var form = Ui.OpenConnected();
-            Ui.Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
+            Ui.Call(form, "startButton_Click", null, EventArgs.Empty);
             Ui.Set(Ui.Receive_Data, "hour_timer_cnt", 35990);
             Ui.Set(Ui.Receive_Data, "timer_cntup", (short)0);
             for (int i = 0; i < 10; i++) { Ui.Tick(form); }
             Assert.False(Ui.Get<bool>(Ui.Receive_Data, "start_flg"));
             Assert.Equal("3600", Ui.Get<TextBox>(form, "textBox_timer").Text);
 
-            Ui.Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
+            Ui.Call(form, "startButton_Click", null, EventArgs.Empty);
             Assert.False(Ui.Get<bool>(Ui.Receive_Data, "start_flg"));
             File.Delete(Ui.Get<string>(form, "CSV_FileStream"));
             form.Close();
@@ -76,12 +76,12 @@ namespace FenviDex.Tests
             Assert.Equal(0, Ui.Get<TrackBar>(form, "trackBar_glaph").Maximum);
             Assert.Equal("", Ui.Get<TextBox>(form, "textBox_timer").Text);
 
-            Ui.Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
+            Ui.Call(form, "startButton_Click", null, EventArgs.Empty);
             Ui.Feed(form, Ui.Frame(0x400, 0x200, 0x300, 0x500));
             Ui.Tick(form);
             Assert.Equal("Please stop of measurement", Ui.Message(() => Ui.Call(form, "button_clear_Click", null, EventArgs.Empty)));
             Assert.Equal(1, Ui.Get<int>(Ui.Receive_Data, "ary_ep"));
-            Ui.Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
+            Ui.Call(form, "startButton_Click", null, EventArgs.Empty);
             File.Delete(Ui.Get<string>(form, "CSV_FileStream"));
             form.Close();
         }

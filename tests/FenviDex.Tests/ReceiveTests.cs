@@ -58,7 +58,7 @@ namespace FenviDex.Tests
             Assert.False(Ui.Get<bool>(Ui.Serial_Port_Init, "connect_flg"));
             Assert.False(Ui.Get<bool>(Ui.Receive_Data, "start_flg"));
             Assert.Equal("NG", Ui.Get<TextBox>(form, "textBox_connect").Text);
-            Assert.Equal("Start", Ui.Get<Button>(form, "RefreshtButton").Text);
+            Assert.Equal("Start", Ui.Get<Button>(form, "startButton").Text);
             form.Close();
         }
     }

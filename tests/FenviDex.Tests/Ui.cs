@@ -76,13 +76,13 @@ namespace FenviDex.Tests
         public static string Record(MainForm form, string name, params int[] ch1_codes)
         {
             Get<TextBox>(form, "textBox_CSV_Name").Text = name;
-            Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
+            Call(form, "startButton_Click", null, EventArgs.Empty);
             foreach (int code in ch1_codes)
             {
                 Feed(form, Frame(code, 0x200, 0x300, 0x500));
                 Tick(form);
             }
-            Call(form, "RefreshtButton_Click", null, EventArgs.Empty);
+            Call(form, "startButton_Click", null, EventArgs.Empty);
             return Get<string>(form, "CSV_FileStream");
         }
 
