@@ -335,7 +335,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             }
         }
 
-        private void Auto_Offsett_Button_Click(object sender, EventArgs e)
+        private void Auto_Offset_Button_Click(object sender, EventArgs e)
         {
             if (!Receive_Data.start_flg && !CSV_add_flag)
             {

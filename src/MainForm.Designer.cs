@@ -614,7 +614,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.button_V_get.TabIndex = 25;
             this.button_V_get.Text = "Automatic";
             this.button_V_get.UseVisualStyleBackColor = true;
-            this.button_V_get.Click += new System.EventHandler(this.Auto_Offsett_Button_Click);
+            this.button_V_get.Click += new System.EventHandler(this.Auto_Offset_Button_Click);
             // 
             // label_ch1_offset
             // 

@@ -92,11 +92,11 @@ namespace FenviDex.Tests
             var form = Ui.Open();
             Ui.Feed(form, Ui.Frame(0x800, 0x400, 0x300, 0x500));
             Ui.Set(Ui.Receive_Data, "start_flg", true);
-            Ui.Call(form, "Auto_Offsett_Button_Click", null, EventArgs.Empty);
+            Ui.Call(form, "Auto_Offset_Button_Click", null, EventArgs.Empty);
             Assert.Equal(0, Ui.Get<double>(Ui.Receive_Data, "ch1_cable_farad"));
 
             Ui.Set(Ui.Receive_Data, "start_flg", false);
-            Ui.Call(form, "Auto_Offsett_Button_Click", null, EventArgs.Empty);
+            Ui.Call(form, "Auto_Offset_Button_Click", null, EventArgs.Empty);
             Assert.Equal(1.664593505859375, Ui.Get<double>(Ui.Receive_Data, "ch1_cable_farad"));
             Assert.Equal("1.665", Ui.Get<TextBox>(form, "textBox_ch1_offset").Text);
             Assert.Equal("0.832", Ui.Get<TextBox>(form, "textBox_ch2_offset").Text);
