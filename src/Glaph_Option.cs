@@ -46,26 +46,26 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         }
 
         private float Text_Box_Num_Chk(TextBox tb, float line_width){
-            float vv = 0;
+            float width = 0;
             if (tb.Text == "")
             {
                 tb.Text = "0";
             }
             try
             {
-                vv = float.Parse(tb.Text);
+                width = float.Parse(tb.Text);
             }
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
-                vv = line_width;
+                width = line_width;
             }
-            if (vv > 10) { vv = 10; }
-            if (vv < 1) { vv = 1; }
-            return vv;
+            if (width > 10) { width = 10; }
+            if (width < 1) { width = 1; }
+            return width;
         }
 
-        private void button_CF_OK_Click(object sender, EventArgs e)
+        private void button_GOP_OK_Click(object sender, EventArgs e)
         {
             MainForm.glaph_back_color_V = (byte)comboBox_V_Back_Color.SelectedIndex;
             MainForm.glaph_back_color_F =  (byte)comboBox_F_Back_Color.SelectedIndex;
@@ -80,7 +80,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.Close();
         }
 
-        private void button_CF_cancel_Click(object sender, EventArgs e)
+        private void button_GOP_cancel_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -182,7 +182,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.button_GOP_OK.TabIndex = 2;
             this.button_GOP_OK.Text = "OK";
             this.button_GOP_OK.UseVisualStyleBackColor = true;
-            this.button_GOP_OK.Click += new System.EventHandler(this.button_CF_OK_Click);
+            this.button_GOP_OK.Click += new System.EventHandler(this.button_GOP_OK_Click);
             // 
             // button_GOP_cancel
             // 
@@ -193,7 +193,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             this.button_GOP_cancel.TabIndex = 3;
             this.button_GOP_cancel.Text = "Cancel";
             this.button_GOP_cancel.UseVisualStyleBackColor = true;
-            this.button_GOP_cancel.Click += new System.EventHandler(this.button_CF_cancel_Click);
+            this.button_GOP_cancel.Click += new System.EventHandler(this.button_GOP_cancel_Click);
             // 
             // label_V_ch1_Line_Width
             // 
