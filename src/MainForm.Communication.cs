@@ -108,7 +108,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 try
                 {
                     string csv_add_str = "";
-                    StreamWriter sw = new StreamWriter(CSV_FileStream, true, Encoding.UTF8); // true: 追記モード, false: 上書きモード
+                    StreamWriter sw = new StreamWriter(CSV_FilePath, true, Encoding.UTF8); // true: 追記モード, false: 上書きモード
                     // ファイルの追記モードを有効にして、ストリームライターを開く
 
                     csv_add_str = (Receive_Data.hour_timer_cnt / 10.0).ToString() + ",";

@@ -21,15 +21,15 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             {
                 if (textBox_CSV_Name.Text.Length == 0)
                 {
-                    CSV_FileStream = Save_CSV + "\\V0" + DateTime.Now.ToString("_yyyyMMddHHmmss") + ".csv";
+                    CSV_FilePath = Save_CSV + "\\V0" + DateTime.Now.ToString("_yyyyMMddHHmmss") + ".csv";
                 }
                 else
                 {
-                    CSV_FileStream = Save_CSV + "\\V0_" + textBox_CSV_Name.Text + DateTime.Now.ToString("_yyyyMMddHHmmss") + ".csv";
+                    CSV_FilePath = Save_CSV + "\\V0_" + textBox_CSV_Name.Text + DateTime.Now.ToString("_yyyyMMddHHmmss") + ".csv";
                 }
                 try
                 {
-                    using (File.Create(CSV_FileStream)) { }
+                    using (File.Create(CSV_FilePath)) { }
                 }
                 catch (Exception e)
                 {
@@ -38,7 +38,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 }
                 try
                 {
-                    StreamWriter file = new StreamWriter(CSV_FileStream, true, Encoding.UTF8);
+                    StreamWriter file = new StreamWriter(CSV_FilePath, true, Encoding.UTF8);
                     file.WriteLine(textBox_CSV_Name.Text + ",");
                     file.WriteLine(",Date," + DateTime.Now.ToString("yy/MM/dd") + "," + DateTime.Now.ToString("HH:mm:ss") + "\n");
                     file.WriteLine(",The coefficient of sensor (Length),,,,The coefficient of sensor (Area),,,,Offset Input,");

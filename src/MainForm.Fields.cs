@@ -58,7 +58,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         private bool Graph_change_flag_mm2;
         private long time_cnt_difference;
 
-        private string CSV_FileStream;
+        private string CSV_FilePath;
 
         //Channelの軸変数
         private double V_scale_X;

@@ -39,7 +39,7 @@ namespace FenviDex.Tests
                 Assert.True(Ui.Until(() => Ui.Get<TextBox>(form, "textBox_connect").Text == "NG"));
                 Assert.Equal("Start", Ui.Get<Button>(form, "startButton").Text);
 
-                string[] rows = File.ReadAllLines(Ui.Get<string>(form, "CSV_FileStream")).Skip(9).ToArray();
+                string[] rows = File.ReadAllLines(Ui.Get<string>(form, "CSV_FilePath")).Skip(9).ToArray();
                 Assert.NotEmpty(rows);
                 string[] first = rows[0].Split(',');
                 Assert.Equal(1.2, double.Parse(first[1]), 2);

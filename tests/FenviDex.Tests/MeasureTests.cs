@@ -31,7 +31,7 @@ namespace FenviDex.Tests
             Assert.True(Ui.Get<TrackBar>(form, "trackBar_glaph").Enabled);
             Assert.Equal(2, Ui.Get<TrackBar>(form, "trackBar_glaph").Maximum);
 
-            string csv = Ui.Get<string>(form, "CSV_FileStream");
+            string csv = Ui.Get<string>(form, "CSV_FilePath");
             string[] lines = File.ReadAllLines(csv);
             File.Delete(csv);
             Assert.Equal("run,", lines[0]);
@@ -59,7 +59,7 @@ namespace FenviDex.Tests
 
             Ui.Call(form, "startButton_Click", null, EventArgs.Empty);
             Assert.False(Ui.Get<bool>(Ui.Receive_Data, "start_flg"));
-            File.Delete(Ui.Get<string>(form, "CSV_FileStream"));
+            File.Delete(Ui.Get<string>(form, "CSV_FilePath"));
             form.Close();
         }
 
@@ -82,7 +82,7 @@ namespace FenviDex.Tests
             Assert.Equal("Please stop of measurement", Ui.Message(() => Ui.Call(form, "button_clear_Click", null, EventArgs.Empty)));
             Assert.Equal(1, Ui.Get<int>(Ui.Receive_Data, "ary_ep"));
             Ui.Call(form, "startButton_Click", null, EventArgs.Empty);
-            File.Delete(Ui.Get<string>(form, "CSV_FileStream"));
+            File.Delete(Ui.Get<string>(form, "CSV_FilePath"));
             form.Close();
         }
 

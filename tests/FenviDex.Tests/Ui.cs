@@ -83,7 +83,7 @@ namespace FenviDex.Tests
                 Tick(form);
             }
             Call(form, "startButton_Click", null, EventArgs.Empty);
-            return Get<string>(form, "CSV_FileStream");
+            return Get<string>(form, "CSV_FilePath");
         }
 
         public static object Get(object target, string name)
