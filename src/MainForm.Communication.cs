@@ -212,9 +212,9 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         #region SerialPort_Init_Isolation_Of_Working_Processes
         private void SerialPort1_Get()
         {
-            ManagementClass mcHD = new ManagementClass("Win32_SerialPort");
+            ManagementClass mcSerialPort = new ManagementClass("Win32_SerialPort");
             Serial_Port_Init.PortsTable.Clear();
-            foreach (ManagementObject mo in mcHD.GetInstances())
+            foreach (ManagementObject mo in mcSerialPort.GetInstances())
             {
                 if (mo.GetPropertyValue("Caption").ToString().Contains("Bluegiga Bluetooth Low Energy"))
                 {

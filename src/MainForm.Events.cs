@@ -212,13 +212,13 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 while (CSV_line != null)
                 {
                     string[] CSV_data = CSV_line.Split(',');
-                    for (int ch = 0, csv = 1; ch < 4; ch++)
+                    for (int i = 0, csv = 1; i < 4; i++)
                     {
-                        if (ch != 2)
+                        if (i != 2)
                         {
                             for (int j = 0; j < 4; j++, csv++)
                             {
-                                Receive_Data.Calculate_Val[ch, j] = double.Parse(CSV_data[csv]);
+                                Receive_Data.Calculate_Val[i, j] = double.Parse(CSV_data[csv]);
                             }
                         }
                     }
