@@ -227,7 +227,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 {
                     if (port_name.Contains("Bluegiga Bluetooth Low Energy"))
                     {
-                        Serial_Port_Init.CmbPortName = (string)port_name;
+                        Serial_Port_Init.CmbPortName = port_name;
                         break;
                     }
                 }
@@ -239,13 +239,13 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             {
                 string sPortName;
                 Serial_Port_Init.PortsTable.TryGetValue(Serial_Port_Init.CmbPortName, out sPortName);
-                serialPort_Bluegiga.PortName = (string)sPortName;
+                serialPort_Bluegiga.PortName = sPortName;
             }
 
             serialPort_Bluegiga.BaudRate = int.Parse(Serial_Port_Init.BaudRate);
             serialPort_Bluegiga.DataBits = int.Parse(Serial_Port_Init.DataBits);
-            serialPort_Bluegiga.Parity = (Parity)Serial_Port_Init.Parity;
-            serialPort_Bluegiga.StopBits = (StopBits)Serial_Port_Init.StopBits;
+            serialPort_Bluegiga.Parity = Serial_Port_Init.Parity;
+            serialPort_Bluegiga.StopBits = Serial_Port_Init.StopBits;
             serialPort_Bluegiga.ReceivedBytesThreshold = 1;
         }
         #endregion
@@ -272,7 +272,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 {
                     serialPort_Bluegiga.Open();
                     connectButton_Text("Disconnect");
-                    textBox_COMport_Text(serialPort_Bluegiga.PortName.ToString());
+                    textBox_COMport_Text(serialPort_Bluegiga.PortName);
                     serialPort1_set_adv_parameters_Send();
                 }
                 catch (Exception ex)

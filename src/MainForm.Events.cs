@@ -550,10 +550,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                     System.DateTime timeNow = System.DateTime.Now;
                     System.TimeSpan spanFromLastTime = timeNow.Subtract(startTime);
                     startTime = System.DateTime.Now;
-                    long remainder = ((long)_100ms - spanFromLastTime.Milliseconds) % _100ms;
+                    long remainder = (_100ms - spanFromLastTime.Milliseconds) % _100ms;
                     if ((remainder + time_cnt_difference) > 0 - _100ms)
                     {
-                        timer_100ms.Interval = (int)((long)_100ms + remainder + time_cnt_difference);
+                        timer_100ms.Interval = (int)(_100ms + remainder + time_cnt_difference);
                         time_cnt_difference = remainder + time_cnt_difference;
                     }
                 }

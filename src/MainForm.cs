@@ -101,7 +101,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
             if (Save_CSV == "default")
             {
-                Save_CSV = "C:\\Users\\" + SystemInformation.UserName.ToString() + "\\Documents";
+                Save_CSV = "C:\\Users\\" + SystemInformation.UserName + "\\Documents";
             }
 
             glaph_back_color();
@@ -488,8 +488,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         {
             while (Receive_Data.data_buf.Count > 0)
             {
-                byte ch1h = Receive_Data.data_buf.Peek();
-                if (ch1h.Equals((byte)0x80))
+                if (Receive_Data.data_buf.Peek().Equals((byte)0x80))
                 {
                     Receive_Data.set_flag = 9;
                     Receive_Data.data_buf.Dequeue();
@@ -499,8 +498,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 }
                 else
                 {
-                    byte ch1l = Receive_Data.data_buf.Peek();
-                    if (ch1l.Equals((byte)0x0c) && Receive_Data.set_flag == 0)
+                    if (Receive_Data.data_buf.Peek().Equals((byte)0x0c) && Receive_Data.set_flag == 0)
                     {
                         Receive_Data.set_flag = 1;
                         Receive_Data.data_buf.Dequeue();
@@ -508,8 +506,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                     }
                     else
                     {
-                        byte ch2h = Receive_Data.data_buf.Peek();
-                        if (ch2h.Equals((byte)0xE9) && Receive_Data.set_flag != 0)
+                        if (Receive_Data.data_buf.Peek().Equals((byte)0xE9) && Receive_Data.set_flag != 0)
                         {
                             Receive_Data.set_flag++;
                             Receive_Data.data_buf.Dequeue();
@@ -572,7 +569,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
             if (Receive_Data.ch1_data.Count > 1)
             {
-                glaph_data = ((double)(Receive_Data.ch1_data.Dequeue() << 8));
+                glaph_data = Receive_Data.ch1_data.Dequeue() << 8;
                 glaph_data += Receive_Data.ch1_data.Dequeue();
                 glaph_data = ((glaph_data - 0.5) / x_div) * val;
                 Receive_Data.set_buf[0] = glaph_data;
@@ -587,7 +584,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
             if (Receive_Data.ch2_data.Count > 1)
             {
-                glaph_data = (double)(Receive_Data.ch2_data.Dequeue() << 8);
+                glaph_data = Receive_Data.ch2_data.Dequeue() << 8;
                 glaph_data += Receive_Data.ch2_data.Dequeue();
                 glaph_data = ((glaph_data - 0.5) / x_div) * val;
                 Receive_Data.set_buf[1] = glaph_data;
@@ -602,7 +599,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
             if (Receive_Data.ch3_data.Count > 1)
             {
-                glaph_data = (double)(Receive_Data.ch3_data.Dequeue() << 8);
+                glaph_data = Receive_Data.ch3_data.Dequeue() << 8;
                 glaph_data += Receive_Data.ch3_data.Dequeue();
                 glaph_data = ((glaph_data - 0.5) / x_div) * val;
                 Receive_Data.set_buf[2] = glaph_data;
@@ -617,7 +614,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
             if (Receive_Data.ch4_data.Count > 1)
             {
-                glaph_data = (double)(Receive_Data.ch4_data.Dequeue() << 8);
+                glaph_data = Receive_Data.ch4_data.Dequeue() << 8;
                 glaph_data += Receive_Data.ch4_data.Dequeue();
                 glaph_data = ((glaph_data - 0.5) / x_div) * val;
                 Receive_Data.set_buf[3] = glaph_data;
