@@ -77,16 +77,16 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                     textBox_ch4_Text(Receive_Data.Calculate_Val[0, 3].ToString(ch_V_display_digit));
                     break;
                 case 1:
-                    textBox_ch1_Text(Receive_Data.Calculate_Val[1, 0].ToString("F1"));
-                    textBox_ch2_Text(Receive_Data.Calculate_Val[1, 1].ToString("F1"));
-                    textBox_ch3_Text(Receive_Data.Calculate_Val[1, 2].ToString("F1"));
-                    textBox_ch4_Text(Receive_Data.Calculate_Val[1, 3].ToString("F1"));
+                    textBox_ch1_Text(Receive_Data.Calculate_Val[1, 0].ToString(ch_F_display_digit));
+                    textBox_ch2_Text(Receive_Data.Calculate_Val[1, 1].ToString(ch_F_display_digit));
+                    textBox_ch3_Text(Receive_Data.Calculate_Val[1, 2].ToString(ch_F_display_digit));
+                    textBox_ch4_Text(Receive_Data.Calculate_Val[1, 3].ToString(ch_F_display_digit));
                     break;
                 case 2:
-                    textBox_ch1_Text(Receive_Data.Calculate_Val[2, 0].ToString("F1"));
-                    textBox_ch2_Text(Receive_Data.Calculate_Val[2, 1].ToString("F1"));
-                    textBox_ch3_Text(Receive_Data.Calculate_Val[2, 2].ToString("F1"));
-                    textBox_ch4_Text(Receive_Data.Calculate_Val[2, 3].ToString("F1"));
+                    textBox_ch1_Text(Receive_Data.Calculate_Val[2, 0].ToString(ch_mm_display_digit));
+                    textBox_ch2_Text(Receive_Data.Calculate_Val[2, 1].ToString(ch_mm_display_digit));
+                    textBox_ch3_Text(Receive_Data.Calculate_Val[2, 2].ToString(ch_mm_display_digit));
+                    textBox_ch4_Text(Receive_Data.Calculate_Val[2, 3].ToString(ch_mm_display_digit));
                     break;
                 case 3:
                     textBox_ch1_Text(Receive_Data.Calculate_Val[3, 0].ToString(ch_mm2_display_digit));

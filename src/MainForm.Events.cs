@@ -335,7 +335,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         {
             if (flg == true)
             {
-                if (Receive_Data.hour_timer_cnt < 36000)
+                if (Receive_Data.hour_timer_cnt < GLAPH_LEN)
                 {
                     Receive_Data.start_flg = true;
                     startButton_Text("Stop");
@@ -579,7 +579,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 {
                     Data_Dsp();
                     textBox_timer_Text((Receive_Data.hour_timer_cnt / 10.0).ToString());
-                    if (Receive_Data.hour_timer_cnt >= 36000)
+                    if (Receive_Data.hour_timer_cnt >= GLAPH_LEN)
                     {
                         Start_Flg_Chk(false);
                     }

@@ -235,7 +235,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
                     if (CSV_read_flag)
                     {
-                        CSV_Read(F_ch, Graph_change_flag_F, (double.Parse(textBox_F_X_scale.Text)), 1, "F1");
+                        CSV_Read(F_ch, Graph_change_flag_F, (double.Parse(textBox_F_X_scale.Text)), 1, ch_F_display_digit);
                         if (checkBox_ch1.Checked) { F_ch[0].ShapeStyle = ShapeStyle.Diamond; }
                         if (checkBox_ch2.Checked) { F_ch[1].ShapeStyle = ShapeStyle.Diamond; }
                         if (checkBox_ch3.Checked) { F_ch[2].ShapeStyle = ShapeStyle.Diamond; }
@@ -274,7 +274,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
                     if (CSV_read_flag)
                     {
-                        CSV_Read(mm_ch, Graph_change_flag_mm, (double.Parse(textBox_mm_X_scale.Text)), 2, "F1");
+                        CSV_Read(mm_ch, Graph_change_flag_mm, (double.Parse(textBox_mm_X_scale.Text)), 2, ch_mm_display_digit);
                         if (checkBox_ch1.Checked) { mm_ch[0].ShapeStyle = ShapeStyle.Diamond; }
                         if (checkBox_ch2.Checked) { mm_ch[1].ShapeStyle = ShapeStyle.Diamond; }
                         if (checkBox_ch3.Checked) { mm_ch[2].ShapeStyle = ShapeStyle.Diamond; }
