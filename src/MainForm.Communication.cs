@@ -70,29 +70,29 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         {
             switch (Receive_Data.glaph_flg)
             {
-                case 0:
-                    textBox_ch1_Text(Receive_Data.Calculate_Val[0, 0].ToString(ch_V_display_digit));
-                    textBox_ch2_Text(Receive_Data.Calculate_Val[0, 1].ToString(ch_V_display_digit));
-                    textBox_ch3_Text(Receive_Data.Calculate_Val[0, 2].ToString(ch_V_display_digit));
-                    textBox_ch4_Text(Receive_Data.Calculate_Val[0, 3].ToString(ch_V_display_digit));
+                case V:
+                    textBox_ch1_Text(Receive_Data.Calculate_Val[V, ch1].ToString(ch_V_display_digit));
+                    textBox_ch2_Text(Receive_Data.Calculate_Val[V, ch2].ToString(ch_V_display_digit));
+                    textBox_ch3_Text(Receive_Data.Calculate_Val[V, ch3].ToString(ch_V_display_digit));
+                    textBox_ch4_Text(Receive_Data.Calculate_Val[V, ch4].ToString(ch_V_display_digit));
                     break;
-                case 1:
-                    textBox_ch1_Text(Receive_Data.Calculate_Val[1, 0].ToString(ch_F_display_digit));
-                    textBox_ch2_Text(Receive_Data.Calculate_Val[1, 1].ToString(ch_F_display_digit));
-                    textBox_ch3_Text(Receive_Data.Calculate_Val[1, 2].ToString(ch_F_display_digit));
-                    textBox_ch4_Text(Receive_Data.Calculate_Val[1, 3].ToString(ch_F_display_digit));
+                case F:
+                    textBox_ch1_Text(Receive_Data.Calculate_Val[F, ch1].ToString(ch_F_display_digit));
+                    textBox_ch2_Text(Receive_Data.Calculate_Val[F, ch2].ToString(ch_F_display_digit));
+                    textBox_ch3_Text(Receive_Data.Calculate_Val[F, ch3].ToString(ch_F_display_digit));
+                    textBox_ch4_Text(Receive_Data.Calculate_Val[F, ch4].ToString(ch_F_display_digit));
                     break;
-                case 2:
-                    textBox_ch1_Text(Receive_Data.Calculate_Val[2, 0].ToString(ch_mm_display_digit));
-                    textBox_ch2_Text(Receive_Data.Calculate_Val[2, 1].ToString(ch_mm_display_digit));
-                    textBox_ch3_Text(Receive_Data.Calculate_Val[2, 2].ToString(ch_mm_display_digit));
-                    textBox_ch4_Text(Receive_Data.Calculate_Val[2, 3].ToString(ch_mm_display_digit));
+                case mm:
+                    textBox_ch1_Text(Receive_Data.Calculate_Val[mm, ch1].ToString(ch_mm_display_digit));
+                    textBox_ch2_Text(Receive_Data.Calculate_Val[mm, ch2].ToString(ch_mm_display_digit));
+                    textBox_ch3_Text(Receive_Data.Calculate_Val[mm, ch3].ToString(ch_mm_display_digit));
+                    textBox_ch4_Text(Receive_Data.Calculate_Val[mm, ch4].ToString(ch_mm_display_digit));
                     break;
-                case 3:
-                    textBox_ch1_Text(Receive_Data.Calculate_Val[3, 0].ToString(ch_mm2_display_digit));
-                    textBox_ch2_Text(Receive_Data.Calculate_Val[3, 1].ToString(ch_mm2_display_digit));
-                    textBox_ch3_Text(Receive_Data.Calculate_Val[3, 2].ToString(ch_mm2_display_digit));
-                    textBox_ch4_Text(Receive_Data.Calculate_Val[3, 3].ToString(ch_mm2_display_digit));
+                case mm2:
+                    textBox_ch1_Text(Receive_Data.Calculate_Val[mm2, ch1].ToString(ch_mm2_display_digit));
+                    textBox_ch2_Text(Receive_Data.Calculate_Val[mm2, ch2].ToString(ch_mm2_display_digit));
+                    textBox_ch3_Text(Receive_Data.Calculate_Val[mm2, ch3].ToString(ch_mm2_display_digit));
+                    textBox_ch4_Text(Receive_Data.Calculate_Val[mm2, ch4].ToString(ch_mm2_display_digit));
                     break;
                 default:
                     return;
@@ -112,11 +112,11 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                     // ファイルの追記モードを有効にして、ストリームライターを開く
 
                     csv_add_str = (Receive_Data.hour_timer_cnt / 10.0).ToString() + ",";
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < DATA_LEN; i++)
                     {
-                        if (i != 2)
+                        if (i != mm)
                         {
-                            for (int j = 0; j < 4; j++)
+                            for (int j = 0; j < CH_LEN; j++)
                             {
                                 csv_add_str += Receive_Data.Calculate_Val[i, j].ToString("###0.0###");
                                 csv_add_str += ",";
@@ -339,10 +339,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         {
             if (!Receive_Data.start_flg && !CSV_add_flag)
             {
-                Receive_Data.ch1_cable_farad = Receive_Data.set_buf[0];
-                Receive_Data.ch2_cable_farad = Receive_Data.set_buf[1];
-                Receive_Data.ch3_cable_farad = Receive_Data.set_buf[2];
-                Receive_Data.ch4_cable_farad = Receive_Data.set_buf[3];
+                Receive_Data.ch1_cable_farad = Receive_Data.set_buf[ch1];
+                Receive_Data.ch2_cable_farad = Receive_Data.set_buf[ch2];
+                Receive_Data.ch3_cable_farad = Receive_Data.set_buf[ch3];
+                Receive_Data.ch4_cable_farad = Receive_Data.set_buf[ch4];
                 textBox_ch1_offset_Text(Receive_Data.ch1_cable_farad.ToString(ch_V_display_digit));
                 textBox_ch2_offset_Text(Receive_Data.ch2_cable_farad.ToString(ch_V_display_digit));
                 textBox_ch3_offset_Text(Receive_Data.ch3_cable_farad.ToString(ch_V_display_digit));

@@ -75,7 +75,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             {
                 // Voltage tab
                 case "tabPage1":
-                    Receive_Data.glaph_flg = 0;
+                    Receive_Data.glaph_flg = V;
                     ch1_unit_Text("(V)");
                     ch2_unit_Text("(V)");
                     ch3_unit_Text("(V)");
@@ -83,7 +83,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                     break;
                 // Capacitance tab
                 case "tabPage2":
-                    Receive_Data.glaph_flg = 1;
+                    Receive_Data.glaph_flg = F;
                     ch1_unit_Text("(pF)");
                     ch2_unit_Text("(pF)");
                     ch3_unit_Text("(pF)");
@@ -91,7 +91,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                     break;
                 // Length tab
                 case "tabPage3":
-                    Receive_Data.glaph_flg = 2;
+                    Receive_Data.glaph_flg = mm;
                     ch1_unit_Text("(mm)");
                     ch2_unit_Text("(mm)");
                     ch3_unit_Text("(mm)");
@@ -99,7 +99,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                     break;
                 // Area tab
                 case "tabPage4":
-                    Receive_Data.glaph_flg = 3;
+                    Receive_Data.glaph_flg = mm2;
                     ch1_unit_Text("(mm2)");
                     ch2_unit_Text("(mm2)");
                     ch3_unit_Text("(mm2)");
@@ -212,11 +212,11 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 while (CSV_line != null)
                 {
                     string[] CSV_data = CSV_line.Split(',');
-                    for (int i = 0, csv = 1; i < 4; i++)
+                    for (int i = 0, csv = 1; i < DATA_LEN; i++)
                     {
-                        if (i != 2)
+                        if (i != mm)
                         {
-                            for (int j = 0; j < 4; j++, csv++)
+                            for (int j = 0; j < CH_LEN; j++, csv++)
                             {
                                 Receive_Data.Calculate_Val[i, j] = double.Parse(CSV_data[csv]);
                             }
@@ -607,16 +607,16 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             double time_scale = 0;
             switch (Receive_Data.glaph_flg)
             {
-                case 0:
+                case V:
                     time_scale = V_scale_X;
                     break;
-                case 1:
+                case F:
                     time_scale = F_scale_X;
                     break;
-                case 2:
+                case mm:
                     time_scale = mm_scale_X;
                     break;
-                case 3:
+                case mm2:
                     time_scale = mm2_scale_X;
                     break;
                 default:
@@ -632,19 +632,19 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             }
             switch (Receive_Data.glaph_flg)
             {
-                case 0:
+                case V:
                     complexXAxis_V.Range = new NationalInstruments.UI.Range(0, V_scale_X);
                     complexYAxis_V.Range = new NationalInstruments.UI.Range(V_scale_Y_btm, V_scale_Y_top);
                     break;
-                case 1:
+                case F:
                     complexXAxis_F.Range = new NationalInstruments.UI.Range(0, F_scale_X);
                     complexYAxis_F.Range = new NationalInstruments.UI.Range(F_scale_Y_btm, F_scale_Y_top);
                     break;
-                case 2:
+                case mm:
                     complexXAxis_mm.Range = new NationalInstruments.UI.Range(0, mm_scale_X);
                     complexYAxis_mm.Range = new NationalInstruments.UI.Range(mm_scale_Y_btm, mm_scale_Y_top);
                     break;
-                case 3:
+                case mm2:
                     complexXAxis_mm2.Range = new NationalInstruments.UI.Range(0, mm2_scale_X);
                     complexYAxis_mm2.Range = new NationalInstruments.UI.Range(mm2_scale_Y_btm, mm2_scale_Y_top);
                     break;
@@ -679,7 +679,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 double scale_X, scale_Y_top, scale_Y_btm;
                 switch (Receive_Data.glaph_flg)
                 {
-                    case 0:
+                    case V:
                         scale_X = double.Parse(textBox_V_X_scale.Text);
                         scale_Y_top = double.Parse(textBox_V_Y_scale_top.Text);
                         scale_Y_btm = double.Parse(textBox_V_Y_scale_btm.Text);
@@ -699,7 +699,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                         complexXAxis_V.Range = new NationalInstruments.UI.Range(0, V_scale_X);
                         complexYAxis_V.Range = new NationalInstruments.UI.Range(V_scale_Y_btm, V_scale_Y_top);
                         break;
-                    case 1:
+                    case F:
                         scale_X = double.Parse(textBox_F_X_scale.Text);
                         scale_Y_top = double.Parse(textBox_F_Y_scale_top.Text);
                         scale_Y_btm = double.Parse(textBox_F_Y_scale_btm.Text);
@@ -719,7 +719,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                         complexXAxis_F.Range = new NationalInstruments.UI.Range(0, F_scale_X);
                         complexYAxis_F.Range = new NationalInstruments.UI.Range(F_scale_Y_btm, F_scale_Y_top);
                         break;
-                    case 2:
+                    case mm:
                         scale_X = double.Parse(textBox_mm_X_scale.Text);
                         scale_Y_top = double.Parse(textBox_mm_Y_scale_top.Text);
                         scale_Y_btm = double.Parse(textBox_mm_Y_scale_btm.Text);
@@ -739,7 +739,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                         complexXAxis_mm.Range = new NationalInstruments.UI.Range(0, mm_scale_X);
                         complexYAxis_mm.Range = new NationalInstruments.UI.Range(mm_scale_Y_btm, mm_scale_Y_top);
                         break;
-                    case 3:
+                    case mm2:
                         scale_X = double.Parse(textBox_mm2_X_scale.Text);
                         scale_Y_top = double.Parse(textBox_mm2_Y_scale_top.Text);
                         scale_Y_btm = double.Parse(textBox_mm2_Y_scale_btm.Text);
@@ -778,7 +778,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         /// <param name="scale_Y_btm"></param>
         unsafe private void glaph_len(double* scale_X, double* scale_Y_top, double* scale_Y_btm)
         {
-            double min = Receive_Data.glaph_flg == 0 ? 0.1 : 100; // min 0.1(V) or 100
+            double min = Receive_Data.glaph_flg == V ? 0.1 : 100; // min 0.1(V) or 100
             if (*scale_Y_top < min)
             {
                 *scale_Y_top = min;
@@ -787,7 +787,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             {
                 *scale_Y_top = 10000; // max 10000
             }
-            double gap = Receive_Data.glaph_flg == 0 ? 0.1 : 100; // 0.1(V) or 100 difference
+            double gap = Receive_Data.glaph_flg == V ? 0.1 : 100; // 0.1(V) or 100 difference
             if (*scale_Y_btm < 0)
             {
                 *scale_Y_btm = 0;

@@ -96,10 +96,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
         Random random;
 
-        NationalInstruments.UI.ComplexPointAnnotation[] V_ch = new NationalInstruments.UI.ComplexPointAnnotation[4];
-        NationalInstruments.UI.ComplexPointAnnotation[] F_ch = new NationalInstruments.UI.ComplexPointAnnotation[4];
-        NationalInstruments.UI.ComplexPointAnnotation[] mm_ch = new NationalInstruments.UI.ComplexPointAnnotation[4];
-        NationalInstruments.UI.ComplexPointAnnotation[] mm2_ch = new NationalInstruments.UI.ComplexPointAnnotation[4];
+        NationalInstruments.UI.ComplexPointAnnotation[] V_ch = new NationalInstruments.UI.ComplexPointAnnotation[CH_LEN];
+        NationalInstruments.UI.ComplexPointAnnotation[] F_ch = new NationalInstruments.UI.ComplexPointAnnotation[CH_LEN];
+        NationalInstruments.UI.ComplexPointAnnotation[] mm_ch = new NationalInstruments.UI.ComplexPointAnnotation[CH_LEN];
+        NationalInstruments.UI.ComplexPointAnnotation[] mm2_ch = new NationalInstruments.UI.ComplexPointAnnotation[CH_LEN];
 
         private SerialPort serialPort_Bluegiga;
         private System.Windows.Forms.NotifyIcon notifyIcon;

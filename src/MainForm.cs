@@ -43,10 +43,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             textBox_V_Y_scale_btm_Text(V_scale_Y_btm.ToString());
             textBox_V_X_scale_Text(V_scale_X.ToString());
 
-            V_ch[0] = ComplexPointAnnotation_V_ch1;
-            V_ch[1] = ComplexPointAnnotation_V_ch2;
-            V_ch[2] = ComplexPointAnnotation_V_ch3;
-            V_ch[3] = ComplexPointAnnotation_V_ch4;
+            V_ch[ch1] = ComplexPointAnnotation_V_ch1;
+            V_ch[ch2] = ComplexPointAnnotation_V_ch2;
+            V_ch[ch3] = ComplexPointAnnotation_V_ch3;
+            V_ch[ch4] = ComplexPointAnnotation_V_ch4;
 
             complexXAxis_V.Range = new Range(0, V_scale_X);
             complexYAxis_V.Range = new Range(V_scale_Y_btm, V_scale_Y_top);
@@ -59,10 +59,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             textBox_F_Y_scale_btm_Text(F_scale_Y_btm.ToString());
             textBox_F_X_scale_Text(F_scale_X.ToString());
 
-            F_ch[0] = ComplexPointAnnotation_F_ch1;
-            F_ch[1] = ComplexPointAnnotation_F_ch2;
-            F_ch[2] = ComplexPointAnnotation_F_ch3;
-            F_ch[3] = ComplexPointAnnotation_F_ch4;
+            F_ch[ch1] = ComplexPointAnnotation_F_ch1;
+            F_ch[ch2] = ComplexPointAnnotation_F_ch2;
+            F_ch[ch3] = ComplexPointAnnotation_F_ch3;
+            F_ch[ch4] = ComplexPointAnnotation_F_ch4;
 
             complexXAxis_F.Range = new Range(0, F_scale_X);
             complexYAxis_F.Range = new Range(F_scale_Y_btm, F_scale_Y_top);
@@ -75,10 +75,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             textBox_mm_Y_scale_btm_Text(mm_scale_Y_btm.ToString());
             textBox_mm_X_scale_Text(mm_scale_X.ToString());
 
-            mm_ch[0] = ComplexPointAnnotation_mm_ch1;
-            mm_ch[1] = ComplexPointAnnotation_mm_ch2;
-            mm_ch[2] = ComplexPointAnnotation_mm_ch3;
-            mm_ch[3] = ComplexPointAnnotation_mm_ch4;
+            mm_ch[ch1] = ComplexPointAnnotation_mm_ch1;
+            mm_ch[ch2] = ComplexPointAnnotation_mm_ch2;
+            mm_ch[ch3] = ComplexPointAnnotation_mm_ch3;
+            mm_ch[ch4] = ComplexPointAnnotation_mm_ch4;
 
             complexXAxis_mm.Range = new Range(0, mm_scale_X);
             complexYAxis_mm.Range = new Range(mm_scale_Y_btm, mm_scale_Y_top);
@@ -91,10 +91,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             textBox_mm2_Y_scale_btm_Text(mm2_scale_Y_btm.ToString());
             textBox_mm2_X_scale_Text(mm2_scale_X.ToString());
 
-            mm2_ch[0] = ComplexPointAnnotation_mm2_ch1;
-            mm2_ch[1] = ComplexPointAnnotation_mm2_ch2;
-            mm2_ch[2] = ComplexPointAnnotation_mm2_ch3;
-            mm2_ch[3] = ComplexPointAnnotation_mm2_ch4;
+            mm2_ch[ch1] = ComplexPointAnnotation_mm2_ch1;
+            mm2_ch[ch2] = ComplexPointAnnotation_mm2_ch2;
+            mm2_ch[ch3] = ComplexPointAnnotation_mm2_ch3;
+            mm2_ch[ch4] = ComplexPointAnnotation_mm2_ch4;
 
             complexXAxis_mm2.Range = new Range(0, mm2_scale_X);
             complexYAxis_mm2.Range = new Range(mm2_scale_Y_btm, mm2_scale_Y_top);
@@ -173,7 +173,7 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             switch (Receive_Data.glaph_flg)
             {
                 // V Graph
-                case 0:
+                case V:
                     if (Receive_Data.ary_ep / 10.0 >= V_scale_X)
                     {
                         if (!Graph_change_flag_V)
@@ -196,22 +196,22 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                     }
                     if (CSV_read_flag)
                     {
-                        CSV_Read(V_ch, Graph_change_flag_V, (double.Parse(textBox_V_X_scale.Text)), 0, ch_V_display_digit);
-                        if (checkBox_ch1.Checked) { V_ch[0].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch2.Checked) { V_ch[1].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch3.Checked) { V_ch[2].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch4.Checked) { V_ch[3].ShapeStyle = ShapeStyle.Diamond; }
+                        CSV_Read(V_ch, Graph_change_flag_V, (double.Parse(textBox_V_X_scale.Text)), V, ch_V_display_digit);
+                        if (checkBox_ch1.Checked) { V_ch[ch1].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch2.Checked) { V_ch[ch2].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch3.Checked) { V_ch[ch3].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch4.Checked) { V_ch[ch4].ShapeStyle = ShapeStyle.Diamond; }
                     }
 
-                    if (checkBox_ch1.Checked) { complexPlot_V_ch1.PlotComplex(GenerateData(0, 0)); }
-                    if (checkBox_ch2.Checked) { complexPlot_V_ch2.PlotComplex(GenerateData(0, 1)); }
-                    if (checkBox_ch3.Checked) { complexPlot_V_ch3.PlotComplex(GenerateData(0, 2)); }
-                    if (checkBox_ch4.Checked) { complexPlot_V_ch4.PlotComplex(GenerateData(0, 3)); }
+                    if (checkBox_ch1.Checked) { complexPlot_V_ch1.PlotComplex(GenerateData(V, ch1)); }
+                    if (checkBox_ch2.Checked) { complexPlot_V_ch2.PlotComplex(GenerateData(V, ch2)); }
+                    if (checkBox_ch3.Checked) { complexPlot_V_ch3.PlotComplex(GenerateData(V, ch3)); }
+                    if (checkBox_ch4.Checked) { complexPlot_V_ch4.PlotComplex(GenerateData(V, ch4)); }
 
                     break;
 
                 // F Graph
-                case 1:
+                case F:
                     if (Receive_Data.ary_ep / 10.0 >= F_scale_X)
                     {
                         if (!Graph_change_flag_F)
@@ -235,22 +235,22 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
                     if (CSV_read_flag)
                     {
-                        CSV_Read(F_ch, Graph_change_flag_F, (double.Parse(textBox_F_X_scale.Text)), 1, ch_F_display_digit);
-                        if (checkBox_ch1.Checked) { F_ch[0].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch2.Checked) { F_ch[1].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch3.Checked) { F_ch[2].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch4.Checked) { F_ch[3].ShapeStyle = ShapeStyle.Diamond; }
+                        CSV_Read(F_ch, Graph_change_flag_F, (double.Parse(textBox_F_X_scale.Text)), F, ch_F_display_digit);
+                        if (checkBox_ch1.Checked) { F_ch[ch1].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch2.Checked) { F_ch[ch2].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch3.Checked) { F_ch[ch3].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch4.Checked) { F_ch[ch4].ShapeStyle = ShapeStyle.Diamond; }
                     }
 
-                    if (checkBox_ch1.Checked) { complexPlot_F_ch1.PlotComplex(GenerateData(1, 0)); }
-                    if (checkBox_ch2.Checked) { complexPlot_F_ch2.PlotComplex(GenerateData(1, 1)); }
-                    if (checkBox_ch3.Checked) { complexPlot_F_ch3.PlotComplex(GenerateData(1, 2)); }
-                    if (checkBox_ch4.Checked) { complexPlot_F_ch4.PlotComplex(GenerateData(1, 3)); }
+                    if (checkBox_ch1.Checked) { complexPlot_F_ch1.PlotComplex(GenerateData(F, ch1)); }
+                    if (checkBox_ch2.Checked) { complexPlot_F_ch2.PlotComplex(GenerateData(F, ch2)); }
+                    if (checkBox_ch3.Checked) { complexPlot_F_ch3.PlotComplex(GenerateData(F, ch3)); }
+                    if (checkBox_ch4.Checked) { complexPlot_F_ch4.PlotComplex(GenerateData(F, ch4)); }
 
                     break;
 
                 // mm Graph
-                case 2:
+                case mm:
                     if (Receive_Data.ary_ep / 10.0 >= mm_scale_X)
                     {
                         if (!Graph_change_flag_mm)
@@ -274,22 +274,22 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
                     if (CSV_read_flag)
                     {
-                        CSV_Read(mm_ch, Graph_change_flag_mm, (double.Parse(textBox_mm_X_scale.Text)), 2, ch_mm_display_digit);
-                        if (checkBox_ch1.Checked) { mm_ch[0].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch2.Checked) { mm_ch[1].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch3.Checked) { mm_ch[2].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch4.Checked) { mm_ch[3].ShapeStyle = ShapeStyle.Diamond; }
+                        CSV_Read(mm_ch, Graph_change_flag_mm, (double.Parse(textBox_mm_X_scale.Text)), mm, ch_mm_display_digit);
+                        if (checkBox_ch1.Checked) { mm_ch[ch1].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch2.Checked) { mm_ch[ch2].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch3.Checked) { mm_ch[ch3].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch4.Checked) { mm_ch[ch4].ShapeStyle = ShapeStyle.Diamond; }
                     }
 
-                    if (checkBox_ch1.Checked) { complexPlot_mm_ch1.PlotComplex(GenerateData(2, 0)); }
-                    if (checkBox_ch2.Checked) { complexPlot_mm_ch2.PlotComplex(GenerateData(2, 1)); }
-                    if (checkBox_ch3.Checked) { complexPlot_mm_ch3.PlotComplex(GenerateData(2, 2)); }
-                    if (checkBox_ch4.Checked) { complexPlot_mm_ch4.PlotComplex(GenerateData(2, 3)); }
+                    if (checkBox_ch1.Checked) { complexPlot_mm_ch1.PlotComplex(GenerateData(mm, ch1)); }
+                    if (checkBox_ch2.Checked) { complexPlot_mm_ch2.PlotComplex(GenerateData(mm, ch2)); }
+                    if (checkBox_ch3.Checked) { complexPlot_mm_ch3.PlotComplex(GenerateData(mm, ch3)); }
+                    if (checkBox_ch4.Checked) { complexPlot_mm_ch4.PlotComplex(GenerateData(mm, ch4)); }
 
                     break;
 
                 // mm^2 Graph
-                case 3:
+                case mm2:
                     if (Receive_Data.ary_ep / 10.0 >= mm2_scale_X)
                     {
                         if (!Graph_change_flag_mm2)
@@ -313,17 +313,17 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
                     if (CSV_read_flag)
                     {
-                        CSV_Read(mm2_ch, Graph_change_flag_mm2, (double.Parse(textBox_mm2_X_scale.Text)), 3, ch_mm2_display_digit);
-                        if (checkBox_ch1.Checked) { mm2_ch[0].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch2.Checked) { mm2_ch[1].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch3.Checked) { mm2_ch[2].ShapeStyle = ShapeStyle.Diamond; }
-                        if (checkBox_ch4.Checked) { mm2_ch[3].ShapeStyle = ShapeStyle.Diamond; }
+                        CSV_Read(mm2_ch, Graph_change_flag_mm2, (double.Parse(textBox_mm2_X_scale.Text)), mm2, ch_mm2_display_digit);
+                        if (checkBox_ch1.Checked) { mm2_ch[ch1].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch2.Checked) { mm2_ch[ch2].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch3.Checked) { mm2_ch[ch3].ShapeStyle = ShapeStyle.Diamond; }
+                        if (checkBox_ch4.Checked) { mm2_ch[ch4].ShapeStyle = ShapeStyle.Diamond; }
                     }
 
-                    if (checkBox_ch1.Checked) { complexPlot_mm2_ch1.PlotComplex(GenerateData(3, 0)); }
-                    if (checkBox_ch2.Checked) { complexPlot_mm2_ch2.PlotComplex(GenerateData(3, 1)); }
-                    if (checkBox_ch3.Checked) { complexPlot_mm2_ch3.PlotComplex(GenerateData(3, 2)); }
-                    if (checkBox_ch4.Checked) { complexPlot_mm2_ch4.PlotComplex(GenerateData(3, 3)); }
+                    if (checkBox_ch1.Checked) { complexPlot_mm2_ch1.PlotComplex(GenerateData(mm2, ch1)); }
+                    if (checkBox_ch2.Checked) { complexPlot_mm2_ch2.PlotComplex(GenerateData(mm2, ch2)); }
+                    if (checkBox_ch3.Checked) { complexPlot_mm2_ch3.PlotComplex(GenerateData(mm2, ch3)); }
+                    if (checkBox_ch4.Checked) { complexPlot_mm2_ch4.PlotComplex(GenerateData(mm2, ch4)); }
 
                     break;
             }
@@ -336,9 +336,9 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
 
         private void Set_Glaph_Buf()
         {
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < DATA_LEN; i++)
             {
-                for (int j = 0; j < 4; j++)
+                for (int j = 0; j < CH_LEN; j++)
                 {
                     Receive_Data.glaph_buf[i, j, Receive_Data.ary_ep] = Receive_Data.Calculate_Val[i, j];
                 }
@@ -354,10 +354,10 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
             {
                 ch[i].SetPosition(new ComplexDouble(point_x, Receive_Data.glaph_buf[data, i, (int)(point_x * 10)]));
 
-                textBox_ch1_Text(Receive_Data.glaph_buf[data, 0, (int)(point_x * 10)].ToString(display_digit));
-                textBox_ch2_Text(Receive_Data.glaph_buf[data, 1, (int)(point_x * 10)].ToString(display_digit));
-                textBox_ch3_Text(Receive_Data.glaph_buf[data, 2, (int)(point_x * 10)].ToString(display_digit));
-                textBox_ch4_Text(Receive_Data.glaph_buf[data, 3, (int)(point_x * 10)].ToString(display_digit));
+                textBox_ch1_Text(Receive_Data.glaph_buf[data, ch1, (int)(point_x * 10)].ToString(display_digit));
+                textBox_ch2_Text(Receive_Data.glaph_buf[data, ch2, (int)(point_x * 10)].ToString(display_digit));
+                textBox_ch3_Text(Receive_Data.glaph_buf[data, ch3, (int)(point_x * 10)].ToString(display_digit));
+                textBox_ch4_Text(Receive_Data.glaph_buf[data, ch4, (int)(point_x * 10)].ToString(display_digit));
 
                 textBox_timer_Text((trackBar_glaph.Value / 10).ToString());
             }
@@ -366,13 +366,13 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
         private void Glaph_Data_Clear()
         {
             Receive_Data.ary_ep = 0;  // データを格納するポインタを初期化
-            Receive_Data.glaph_buf = new double[4, 4, GLAPH_LEN];
+            Receive_Data.glaph_buf = new double[DATA_LEN, CH_LEN, GLAPH_LEN];
             Receive_Data.Calculate_Val = new double[4, 4];
 
-            Receive_Data.set_buf[0] = 0;
-            Receive_Data.set_buf[1] = 0;
-            Receive_Data.set_buf[2] = 0;
-            Receive_Data.set_buf[3] = 0;
+            Receive_Data.set_buf[ch1] = 0;
+            Receive_Data.set_buf[ch2] = 0;
+            Receive_Data.set_buf[ch3] = 0;
+            Receive_Data.set_buf[ch4] = 0;
 
             complexGraph_V.ClearData();
             complexGraph_F.ClearData();
@@ -572,12 +572,12 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 glaph_data = Receive_Data.ch1_data.Dequeue() << 8;
                 glaph_data += Receive_Data.ch1_data.Dequeue();
                 glaph_data = ((glaph_data - 0.5) / x_div) * val;
-                Receive_Data.set_buf[0] = glaph_data;
+                Receive_Data.set_buf[ch1] = glaph_data;
 
-                Receive_Data.Calculate_Val[0, 0] = Receive_Data.set_buf[0] - Receive_Data.ch1_cable_farad < 0 ? 0 : (Receive_Data.set_buf[0] - Receive_Data.ch1_cable_farad);
-                Receive_Data.Calculate_Val[1, 0] = Receive_Data.Calculate_Val[0, 0] * Receive_Data.const_farad;
-                Receive_Data.Calculate_Val[2, 0] = Receive_Data.Calculate_Val[1, 0] * Receive_Data.const_ch1_mm;
-                Receive_Data.Calculate_Val[3, 0] = Math.Sqrt(Receive_Data.Calculate_Val[1, 0] * Receive_Data.const_ch1_mm2);
+                Receive_Data.Calculate_Val[V, ch1] = Receive_Data.set_buf[ch1] - Receive_Data.ch1_cable_farad < 0 ? 0 : (Receive_Data.set_buf[ch1] - Receive_Data.ch1_cable_farad);
+                Receive_Data.Calculate_Val[F, ch1] = Receive_Data.Calculate_Val[V, ch1] * Receive_Data.const_farad;
+                Receive_Data.Calculate_Val[mm, ch1] = Receive_Data.Calculate_Val[F, ch1] * Receive_Data.const_ch1_mm;
+                Receive_Data.Calculate_Val[mm2, ch1] = Math.Sqrt(Receive_Data.Calculate_Val[F, ch1] * Receive_Data.const_ch1_mm2);
 
                 glaph_data = 0;
             }
@@ -587,12 +587,12 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 glaph_data = Receive_Data.ch2_data.Dequeue() << 8;
                 glaph_data += Receive_Data.ch2_data.Dequeue();
                 glaph_data = ((glaph_data - 0.5) / x_div) * val;
-                Receive_Data.set_buf[1] = glaph_data;
+                Receive_Data.set_buf[ch2] = glaph_data;
 
-                Receive_Data.Calculate_Val[0, 1] = Receive_Data.set_buf[1] - Receive_Data.ch2_cable_farad < 0 ? 0 : (Receive_Data.set_buf[1] - Receive_Data.ch2_cable_farad);
-                Receive_Data.Calculate_Val[1, 1] = Receive_Data.Calculate_Val[0, 1] * Receive_Data.const_farad;
-                Receive_Data.Calculate_Val[2, 1] = Receive_Data.Calculate_Val[1, 1] * Receive_Data.const_ch2_mm;
-                Receive_Data.Calculate_Val[3, 1] = Math.Sqrt(Receive_Data.Calculate_Val[1, 1] * Receive_Data.const_ch2_mm2);
+                Receive_Data.Calculate_Val[V, ch2] = Receive_Data.set_buf[ch2] - Receive_Data.ch2_cable_farad < 0 ? 0 : (Receive_Data.set_buf[ch2] - Receive_Data.ch2_cable_farad);
+                Receive_Data.Calculate_Val[F, ch2] = Receive_Data.Calculate_Val[V, ch2] * Receive_Data.const_farad;
+                Receive_Data.Calculate_Val[mm, ch2] = Receive_Data.Calculate_Val[F, ch2] * Receive_Data.const_ch2_mm;
+                Receive_Data.Calculate_Val[mm2, ch2] = Math.Sqrt(Receive_Data.Calculate_Val[F, ch2] * Receive_Data.const_ch2_mm2);
 
                 glaph_data = 0;
             }
@@ -602,12 +602,12 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 glaph_data = Receive_Data.ch3_data.Dequeue() << 8;
                 glaph_data += Receive_Data.ch3_data.Dequeue();
                 glaph_data = ((glaph_data - 0.5) / x_div) * val;
-                Receive_Data.set_buf[2] = glaph_data;
+                Receive_Data.set_buf[ch3] = glaph_data;
 
-                Receive_Data.Calculate_Val[0, 2] = Receive_Data.set_buf[2] - Receive_Data.ch3_cable_farad < 0 ? 0 : (Receive_Data.set_buf[2] - Receive_Data.ch3_cable_farad);
-                Receive_Data.Calculate_Val[1, 2] = Receive_Data.Calculate_Val[0, 2] * Receive_Data.const_farad;
-                Receive_Data.Calculate_Val[2, 2] = Receive_Data.Calculate_Val[1, 2] * Receive_Data.const_ch3_mm;
-                Receive_Data.Calculate_Val[3, 2] = Math.Sqrt(Receive_Data.Calculate_Val[1, 2] * Receive_Data.const_ch3_mm2);
+                Receive_Data.Calculate_Val[V, ch3] = Receive_Data.set_buf[ch3] - Receive_Data.ch3_cable_farad < 0 ? 0 : (Receive_Data.set_buf[ch3] - Receive_Data.ch3_cable_farad);
+                Receive_Data.Calculate_Val[F, ch3] = Receive_Data.Calculate_Val[V, ch3] * Receive_Data.const_farad;
+                Receive_Data.Calculate_Val[mm, ch3] = Receive_Data.Calculate_Val[F, ch3] * Receive_Data.const_ch3_mm;
+                Receive_Data.Calculate_Val[mm2, ch3] = Math.Sqrt(Receive_Data.Calculate_Val[F, ch3] * Receive_Data.const_ch3_mm2);
 
                 glaph_data = 0;
             }
@@ -617,12 +617,12 @@ namespace NationalInstruments.Examples.ComplexPointAnnotation
                 glaph_data = Receive_Data.ch4_data.Dequeue() << 8;
                 glaph_data += Receive_Data.ch4_data.Dequeue();
                 glaph_data = ((glaph_data - 0.5) / x_div) * val;
-                Receive_Data.set_buf[3] = glaph_data;
+                Receive_Data.set_buf[ch4] = glaph_data;
 
-                Receive_Data.Calculate_Val[0, 3] = Receive_Data.set_buf[3] - Receive_Data.ch4_cable_farad < 0 ? 0 : (Receive_Data.set_buf[3] - Receive_Data.ch4_cable_farad);
-                Receive_Data.Calculate_Val[1, 3] = Receive_Data.Calculate_Val[0, 3] * Receive_Data.const_farad;
-                Receive_Data.Calculate_Val[2, 3] = Receive_Data.Calculate_Val[1, 3] * Receive_Data.const_ch4_mm;
-                Receive_Data.Calculate_Val[3, 3] = Math.Sqrt(Receive_Data.Calculate_Val[1, 3] * Receive_Data.const_ch4_mm2);
+                Receive_Data.Calculate_Val[V, ch4] = Receive_Data.set_buf[ch4] - Receive_Data.ch4_cable_farad < 0 ? 0 : (Receive_Data.set_buf[ch4] - Receive_Data.ch4_cable_farad);
+                Receive_Data.Calculate_Val[F, ch4] = Receive_Data.Calculate_Val[V, ch4] * Receive_Data.const_farad;
+                Receive_Data.Calculate_Val[mm, ch4] = Receive_Data.Calculate_Val[F, ch4] * Receive_Data.const_ch4_mm;
+                Receive_Data.Calculate_Val[mm2, ch4] = Math.Sqrt(Receive_Data.Calculate_Val[F, ch4] * Receive_Data.const_ch4_mm2);
 
                 glaph_data = 0;
             }
